@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Battle : MyBehaviour {
+public partial class Battle : MyBehaviour {
 
 	// 外部変数
 	public Main main;

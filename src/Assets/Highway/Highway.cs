@@ -65,7 +65,7 @@ using UnityEngine;
 	重置方法； void HighwayObjectReset()
 */
 
-public class Highway : MyBehaviour
+public partial class Highway : MyBehaviour
 {
 	public Main main;
 	public Sound sound;

@@ -324,7 +324,7 @@ public partial class Main : MyBehaviour
 		action_Sprite.alpha = 0;
 	}
 
-	public void Action_Activate (float Time_Delay, float Time_Flash, bool Is_Loop, int Number, float Time_WaitToRefresh)
+	public void Action_Activate (float Time_Delay, float Time_Flash, bool Is_Loop = false, int Number = 0, float Time_WaitToRefresh = 0)
 	{
 		if (Gp.is_Action) {
 			action_Time_Delay = Time_Delay;

@@ -607,7 +607,7 @@ public partial class Highway : MyBehaviour
 		}
 	}
 
-	private void Player_ResidueShadow_Init(float Movespeed)
+	private void Player_ResidueShadow_Init(float Movespeed = 0f)
 	{
 		player_ResidueShadow_Order = -1;
 		player_ResidueShadow_Timer = 0f;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Battle : MyBehaviour
+public partial class Battle : MyBehaviour
 {
     #region Val
     #region Fade

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class Main : MyBehaviour
 {
-    public void Effect_Activate(int Number, int State, float Pos_X, float Pos_Y, int Direction, float Scale) {
+    public void Effect_Activate(int Number, int State, float Pos_X, float Pos_Y, int Direction = 0, float Scale = 1f) {
         int num = Number;
         for(int i = 0; i < this.effect_Obj.Length; i++) {
             if(this.effect_IsActive[i] == false) {

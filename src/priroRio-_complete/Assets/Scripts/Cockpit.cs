@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Cockpit : MyBehaviour
+public partial class Cockpit : MyBehaviour
 {
     void Chart_Update()
     {

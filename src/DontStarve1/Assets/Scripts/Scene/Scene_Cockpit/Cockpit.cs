@@ -233,7 +233,7 @@ public partial class Cockpit : MyBehaviour
     #endregion
 
     #region To
-    void StepNexT(float TiMe)
+    void StepNexT(float TiMe = 0f)
     {
         step += 1;
         if (TiMe == 0f)
@@ -246,7 +246,7 @@ public partial class Cockpit : MyBehaviour
         }
     }
 
-    void StepTO(int Step_Target, float TiMe)
+    void StepTO(int Step_Target, float TiMe = 0f)
     {
         step = Step_Target;
         if (TiMe == 0f)

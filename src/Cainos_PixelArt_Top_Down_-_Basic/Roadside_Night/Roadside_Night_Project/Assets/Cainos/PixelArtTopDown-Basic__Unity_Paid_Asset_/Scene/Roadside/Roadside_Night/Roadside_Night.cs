@@ -331,6 +331,7 @@ public class Roadside_Night : MyBehaviour {
 
 		/*----- Object -----*/
 		Object_Init();
+		Water_Init();
 		sea_Wave_Init();
 
 		/*----- Ship -----*/

@@ -1,0 +1,69 @@
+// Stand-in for the Unity engine (UnityEngine): cameras, box colliders and the ray test against them.
+// Orthographic cameras looking down +z; a ray hits an active, enabled BoxCollider whose box,
+// placed by its transform's world position and scale, holds the ray's x and y.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public class Camera : Behaviour
+	{
+		public float orthographicSize = 1;
+
+		public Vector3 ScreenToViewportPoint(Vector3 position)
+		{
+			return new Vector3(position.x / Screen.width, position.y / Screen.height, position.z);
+		}
+
+		public Ray ScreenPointToRay(Vector3 position)
+		{
+			Vector3 v = ScreenToViewportPoint(position);
+			float aspect = (float)Screen.width / Screen.height;
+			Vector3 origin = transform.position + new Vector3((v.x - 0.5f) * 2 * orthographicSize * aspect, (v.y - 0.5f) * 2 * orthographicSize, 0);
+			return new Ray(origin, new Vector3(0, 0, 1));
+		}
+	}
+
+	public struct Ray
+	{
+		public Vector3 origin, direction;
+
+		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
+	}
+
+	public struct RaycastHit
+	{
+		public Collider collider;
+	}
+
+	public class Collider : Component
+	{
+		public bool enabled = true;
+	}
+
+	public class BoxCollider : Collider
+	{
+		public Vector3 center = Vector3.zero;
+		public Vector3 size = Vector3.one;
+
+		internal bool Holds(Ray ray, float distance)
+		{
+			Vector3 c = transform.position, s = transform.lossyScale;
+			float halfX = System.Math.Abs(size.x * s.x) / 2, halfY = System.Math.Abs(size.y * s.y) / 2;
+			float x = c.x + center.x * s.x, y = c.y + center.y * s.y, z = c.z + center.z * s.z;
+			return System.Math.Abs(ray.origin.x - x) <= halfX && System.Math.Abs(ray.origin.y - y) <= halfY
+				&& z - ray.origin.z <= distance;
+		}
+	}
+
+	public static class Physics
+	{
+		public static RaycastHit[] RaycastAll(Ray ray, float distance)
+		{
+			return Engine.Objects.Where(o => o.activeInHierarchy)
+				.SelectMany(o => o.components.OfType<BoxCollider>())
+				.Where(c => c.enabled && c.Holds(ray, distance))
+				.Select(c => new RaycastHit { collider = c }).ToArray();
+		}
+	}
+}
