@@ -21,6 +21,19 @@ static class PlayerRun
 		return file;
 	}
 
+	// A save with every scene unlocked and the game cleared.
+	public static string ClearedSave()
+	{
+		return Save(new[] { "Setting_IsSoundOn=1", "Game_Is_Cleared=1", "Rate_Is_Unlock=1" }
+			.Concat(Enumerable.Range(1, 9).Select(i => "Scene_IsUnlock_" + i + "=1")).ToArray());
+	}
+
+	// From the start of a save with Scene_IsUnlock_2: through the sign to the title, then scene select's button.
+	public static string[] ToScene(int button, params string[] then)
+	{
+		return new[] { "wait 13", "press Title_Button_Scene", "wait 1", "press Scene_Button_" + button, "wait 2" }.Concat(then).ToArray();
+	}
+
 	public static List<string> Run(string save, params string[] commands)
 	{
 		var start = new ProcessStartInfo("dotnet") {
