@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
 	static int Main(string[] args)
 	{
@@ -16,13 +16,19 @@ static class Program
 			if (args[i] == "--save") save = args[++i];
 			else script = args[i];
 		}
+		return Play(save, script == null ? Console.In : new StreamReader(script), Console.Out);
+	}
+
+	// Starts the game at "Init" on the save file and plays the commands; what leaves the game goes to output.
+	// One game a process, as on a phone.
+	public static int Play(string save, TextReader input, TextWriter output)
+	{
 		PlayerPrefs.path = save;
-		Engine.Report += Console.WriteLine;
+		Engine.Report += output.WriteLine;
 		Engine.SceneLoader = Scenes.Build;
 		Application.LoadLevel("Init");
 		Engine.LoadPendingLevel();
 
-		TextReader input = script == null ? Console.In : new StreamReader(script);
 		for (string line; (line = input.ReadLine()) != null;) {
 			string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0 || words[0].StartsWith("#")) continue;
@@ -32,11 +38,11 @@ static class Program
 			case "hold": Touch(Scenes.Away, Seconds(words)); break;
 			case "press":
 				Vector2? spot = Scenes.Spot(words[1]);
-				if (spot == null) Console.WriteLine("no button " + words[1]);
+				if (spot == null) output.WriteLine("no button " + words[1]);
 				else Touch(spot.Value, 0);
 				break;
-			case "state": Console.WriteLine(State()); break;
-			default: Console.WriteLine("unknown command " + words[0]); return 2;
+			case "state": output.WriteLine(State()); break;
+			default: output.WriteLine("unknown command " + words[0]); return 2;
 			}
 		}
 		return 0;

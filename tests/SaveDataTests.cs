@@ -3,6 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // Gp's save-data rules on the PlayerPrefs stand-in, as Init runs them at each start.
+[Collection("Game statics")]
 public class SaveDataTests
 {
 	static string NewSave(params string[] lines)
