@@ -186,13 +186,17 @@ public partial class Main : MyBehaviour {
 	public int effect_State_Battle_Player_Jump      = 17;
 	[NonSerialized]
 	public int effect_State_Battle_Hit_A            = 18;
-	int        effect_State_Battle_Hit_B            = 19;
+	[NonSerialized]
+	public int effect_State_Battle_Hit_B            = 19;
 	int        effect_State_Boss_Head               = 20;
-	int        effect_State_Battle_Boss_Down_A      = 21;
-	int        effect_State_Battle_Boss_Down_B      = 22;
+	[NonSerialized]
+	public int effect_State_Battle_Boss_Down_A      = 21;
+	[NonSerialized]
+	public int effect_State_Battle_Boss_Down_B      = 22;
 	int        effect_State_Battle_Hit_Small        = 23;
 	int        effect_State_Battle_Hit_Large        = 24;
-	int        effect_State_Battle_Boss_Start_Run   = 25;
+	[NonSerialized]
+	public int effect_State_Battle_Boss_Start_Run   = 25;
 	[NonSerialized]
 	public int effect_State_Battle_Boss_Run         = 26;
 	int        effect_State_Battle_Player_Blow_Hit  = 27;

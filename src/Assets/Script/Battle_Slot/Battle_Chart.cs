@@ -296,7 +296,7 @@ public partial class Battle : MyBehaviour
 				Sound_Foot_Step_Disadbled();
 			}
 		} else if (step == battle_A_Step_Punch_C + 5) {
-			Chart_Battle_FadeOut(Gp.scene_Battle_B);
+			Chart_Battle_FadeOut(Gp.scene_Battle_B, fade_Alpha_Speed);
 		}
 
 		// ==================== 戦闘B ==================== //
@@ -568,7 +568,546 @@ public partial class Battle : MyBehaviour
 				Sound_Foot_Step_Disadbled();
 			}
 		} else if (step == battle_B_Step_Backflip + 5) {
-			Chart_Battle_FadeOut(Gp.scene_Battle_C);
+			Chart_Battle_FadeOut(Gp.scene_Battle_C, fade_Alpha_Speed);
+		}
+
+		// ==================== 戦闘C ==================== //
+
+		// ---------- 開始 - フェードイン ---------- //
+		else if (step == battle_C_Step_StartUp) {
+			TiMerRun();
+			if (timer >= battle_C_StartUp_Time_WaitTo_FadeIn) {
+				StepTO(battle_C_Step_FadeIn, 0);
+			}
+		} else if (step == battle_C_Step_FadeIn) {
+			float fade_Alpha = screen_Color_Sprite.alpha - TiMe(fade_Alpha_Speed);
+			if (fade_Alpha <= 0) {
+				StepNexT(0);
+				screen_Color_Sprite.alpha = 0;
+
+				// プレイヤー登場（奥から走って来る。Player_Update が大きくする）
+				battle_C_Player_Appear_Timer = 0;
+				player_Is_Battle_C_Appear = true;
+
+				main.Camera_Angle_Loop(camera_Loop_B_Time, camera_Loop_B_Angle, Gp.right);
+
+				Sound_Foot_Step_Player_Activate();
+			} else {
+				screen_Color_Sprite.alpha = fade_Alpha;
+			}
+		} else if (step == battle_C_Step_FadeIn + 1) {
+			if (!player_Is_Battle_C_Appear) {
+				StepTO(battle_C_Step_Jump, 0);
+
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 跳ぶ（Input_Began がアニメを作る） ---------- //
+		else if (step == battle_C_Step_Jump + 1) {
+			TiMerRun();
+			if (timer < battle_C_Jump_Time_1) {
+				Chart_Battle_C_Jump_Refresh(timer);
+			} else {
+				StepTO(battle_C_Step_Skill, 0);
+				Chart_Battle_C_Jump_Refresh(battle_C_Jump_Time_1);
+				main.Camera_Target_Angle();
+				main.Camera_Target_CameraSize();
+
+				// 溜め
+				Player_Flutter_B_Activate();
+				Player_Battle_C_Light_Charge();
+				Bg_Flash_Init(bg_Flash_Alpha_Charge);
+				main.Camera_CameraSize_Loop(camera_Loop_A_Time, camera_Loop_A_CameraSize);
+
+				Sound_Skill_Charge_Activate();
+
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 大技 ---------- //
+		else if (step == battle_C_Step_Skill + 1) {
+			TiMerRun();
+			if (timer < battle_C_Skill_Time_Start) {
+				PosSetY(player_Obj, player_Anim_Pos_Y.Evaluate(timer));
+				ScaleSet(player_Obj, player_Anim_Scale.Evaluate(timer));
+				PosSetY(effect_Depth_Obj_Pack, effect_Depth_Anim_Pos_Y.Evaluate(timer));
+				effect_Depth_Scale_Speed = effect_Depth_Anim_Speed.Evaluate(timer);
+				main.Camera_Refresh_Angle(timer);
+			} else {
+				StepNexT(battle_C_Skill_Time_Start);
+				PosSetY(player_Obj, player_Pos_Y_Target);
+				ScaleSet(player_Obj, player_Scale_Target);
+				PosSetY(effect_Depth_Obj_Pack, effect_Depth_Anim_Pos_Y.Evaluate(battle_C_Skill_Time_Start));
+				main.Camera_Target_Angle();
+
+				// 撃つ
+				player_SpriteName = player_SpriteName_Battle_C_Skill;
+				player_Sprite_Step = 1;
+				player_Sprite_Timer = 0;
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+
+				shadow_Sprite_Player_Common.alpha = shadow_Alpha;
+				shadow_Sprite_Player_Common.depth = battle_C_Skill_Shadow_Sprite_Depth;
+
+				Player_Battle_C_Light_Attack();
+				Camera_Battle_C_Skill_Punch();
+				Screen_Effect_Blast_Battle_C();
+				Bg_Flash_Init(bg_Flash_Alpha_Skill);
+				bg_Color_Sprite.color = battle_C_Skill_Bg_Color;
+
+				effect_Depth_Scale_Speed = effect_Depth_Scale_Speed_Standard * -1;
+				for (int i = 0; i < effect_Depth_Obj.Length; i++) {
+					effect_Depth_Sprite_1[i].alpha = battle_C_Skill_Effect_Depth_Alpha_1;
+					effect_Depth_Sprite_2[i].alpha = battle_C_Skill_Effect_Depth_Alpha_2;
+				}
+
+				Sound_Skill_Punch_Activate();
+				sound.Play(sound.se_Action_Big, ref sound.volume_Se_Action_Big, sound_Se_Action_Big_Volume);
+			}
+		} else if (step == battle_C_Step_Skill + 2) {
+			TiMerRun();
+			if (timer >= battle_C_Skill_Time_Shoot) {
+				StepNexT(battle_C_Skill_Time_Shoot);
+
+				Sound_Skill_Punch_Disadbled();
+				Camera_Disadbled();
+				main.Camera_Init();
+				Player_Battle_C_Light_Disadbled();
+				Screen_Effect_Blast_Disadbled();
+				Bg_Flash_Disabled();
+
+				sound.Play(sound.se_Skill_End);
+			}
+		} else if (step == battle_C_Step_Skill + 3) {
+			TiMerRun();
+			if (timer >= battle_C_Skill_Time_WaitTo_End) {
+				StepTO(battle_C_Step_End, 0);
+
+				// 手前へ走り抜ける
+				player_Is_Flutter_B = false;
+				player_SpriteName = player_SpriteName_Run_Front;
+				player_Sprite_Step = 1;
+				player_Sprite_Step_Max = player_Sprite_Step_Max_Run_Front;
+				player_Sprite_Timer = 0;
+				player_Sprite_Time = player_Sprite_Time_Run_Front;
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Scale_Standard = ScaleX(player_Obj);
+				player_Pos_Y_Target = PSS(battle_C_End_Player_Pos_Y_Target);
+				player_Scale_Target = battle_C_End_Player_Scale_Target;
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_C_End_Time, player_Pos_Y_Target);
+				player_Anim_Scale = AnimationCurve.Linear(0, player_Scale_Standard, battle_C_End_Time, player_Scale_Target);
+
+				Sound_Foot_Step_Player_Activate();
+				sound.Play(sound.se_Action_Speed, ref sound.volume_Se_Action_Speed, sound_Se_Action_Speed_Volume_B);
+			}
+		} else if (step == battle_C_Step_End) {
+			TiMerRun();
+			if (timer < battle_C_End_Time) {
+				PosSetY(player_Obj, player_Anim_Pos_Y.Evaluate(timer));
+				ScaleSet(player_Obj, player_Anim_Scale.Evaluate(timer));
+			} else {
+				StepNexT(battle_C_End_Time);
+				PosSetY(player_Obj, player_Pos_Y_Target);
+				ScaleSet(player_Obj, player_Scale_Target);
+				Sound_Foot_Step_Disadbled();
+			}
+		} else if (step == battle_C_Step_End + 1) {
+			Chart_Battle_FadeOut(Gp.scene_Battle_D, fade_Alpha_Speed);
+		}
+
+		// ==================== 戦闘D ==================== //
+
+		// ---------- 開始 - フェードイン ---------- //
+		else if (step == battle_D_Step_StartUp) {
+			TiMerRun();
+			if (timer >= battle_D_StartUp_Time_WaitTo_FadeIn) {
+				StepTO(battle_D_Step_FadeIn, 0);
+			}
+		} else if (step == battle_D_Step_FadeIn) {
+			float fade_Alpha = screen_Color_Sprite.alpha - TiMe(fade_Alpha_Speed);
+			if (fade_Alpha <= 0) {
+				StepTO(battle_D_Step_Hand, 0);
+				screen_Color_Sprite.alpha = 0;
+
+				// 拳が下から出る（Player_Hand_Update が動かす）
+				player_Hand_Appear_Timer = 0;
+				player_Hand_Is_Appear = true;
+
+				sound.Play(sound.se_Action_Speed, ref sound.volume_Se_Action_Speed, sound_Se_Action_Speed_Volume_B);
+			} else {
+				screen_Color_Sprite.alpha = fade_Alpha;
+			}
+		}
+		// ---------- 拳で敵の群れを殴り飛ばす（全部飛ばすと Enemy_Update が +2 へ） ---------- //
+		else if (step == battle_D_Step_Hand) {
+			TiMerRun();
+			if (timer >= player_Hand_Appear_Time) {
+				StepNexT(0);
+				Enemy_Battle_D_Pack_Activate();
+			}
+		} else if (step == battle_D_Step_Hand + 2) {
+			TiMerRun();
+			if (timer >= battle_D_Hand_Time_WaitTo_Player_Appear) {
+				StepTO(battle_D_Step_Player_Appear, 0);
+
+				Player_Hand_Disadbled();
+				enemy_Obj_Pack.SetActive(false);
+
+				// プレイヤーが手前から下がって来る
+				player_Obj = player_Common_Obj;
+				player_Obj_Sprite = player_Common_Obj_Sprite;
+				player_Sprite = player_Common_Sprite;
+				player_Obj.SetActive(true);
+				ParentSet(player_Obj, object_Obj);
+				PosSet(player_Obj_Sprite, 0, PSS(battle_C_Player_Obj_Sprite_Pos_Y));
+				PosSet(player_Obj, 0, PSS(battle_D_Player_Appear_Pos_Y_Start));
+				AngleSet(player_Obj, 0);
+				ScaleSet(player_Obj, battle_D_Player_Appear_Scale_Start);
+				player_Step = 1;
+				player_SpriteName = player_SpriteName_Battle_D_Punch + player_Step + "_";
+				player_Sprite_Step = 1;
+				player_Sprite_Step_Max = player_Sprite_Step_Max_Standard;
+				player_Sprite_Timer = 0;
+				player_Sprite_Time = player_Sprite_Time_Standard;
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+				player_Sprite.alpha = 1;
+				player_Sprite.depth = battle_D_Player_Appear_Player_Depth;
+				player_Sprite_Is_Active = true;
+
+				shadow_Obj_Player_Common.SetActive(true);
+				ParentSet(shadow_Obj_Player_Common, player_Obj_Sprite);
+				ScaleSet(shadow_Obj_Player_Common, 1);
+				main.ShadowSet(shadow_Obj_Player_Common, ref shadow_Sprite_Player_Common, PSS(Gp.shadow_Pos_X_Standard), PSS(Gp.shadow_Pos_Y_Standard), Gp.shadow_Width_Standard, Gp.shadow_Height_Standard);
+				shadow_Sprite_Player_Common.alpha = shadow_Alpha;
+
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Scale_Standard = ScaleX(player_Obj);
+				player_Pos_Y_Target = PSS(battle_D_Player_Appear_Pos_Y_Target);
+				player_Scale_Target = battle_D_Player_Appear_Scale_Target;
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_D_Player_Appear_Time, player_Pos_Y_Target);
+				player_Anim_Scale = AnimationCurve.Linear(0, player_Scale_Standard, battle_D_Player_Appear_Time, player_Scale_Target);
+
+				sound.Play(sound.se_Action_Speed, ref sound.volume_Se_Action_Speed, sound_Se_Action_Speed_Volume_B);
+			}
+		}
+		// ---------- プレイヤー登場 ---------- //
+		else if (step == battle_D_Step_Player_Appear) {
+			TiMerRun();
+			if (timer < battle_D_Player_Appear_Time) {
+				PosSetY(player_Obj, player_Anim_Pos_Y.Evaluate(timer));
+				ScaleSet(player_Obj, player_Anim_Scale.Evaluate(timer));
+			} else {
+				StepTO(battle_D_Step_Camera_Up, 0);
+				PosSetY(player_Obj, player_Pos_Y_Target);
+				ScaleSet(player_Obj, player_Scale_Target);
+
+				sound.Play(sound.se_Landing, ref sound.volume_Se_Landing, sound_Se_Landing_Volume);
+
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 見上げる ---------- //
+		else if (step == battle_D_Step_Camera_Up + 1) {
+			TiMerRun();
+			if (timer >= battle_D_Camera_Up_Time_WaitTo_CameraUp) {
+				StepNexT(battle_D_Camera_Up_Time_WaitTo_CameraUp);
+				main.Camera_Animation_PosY(battle_D_Camera_Up_Time_CameraUp, PSS(battle_D_Camera_Up_Camera_Pos_Y_Target));
+			}
+		} else if (step == battle_D_Step_Camera_Up + 2) {
+			TiMerRun();
+			if (timer < battle_D_Camera_Up_Time_CameraUp) {
+				main.Camera_Refresh_PosY(timer);
+			} else {
+				StepTO(battle_D_Step_Boss_Appear, 0);
+				main.Camera_Target_PosY();
+			}
+		}
+		// ---------- ボス登場（上の甲板を歩いて来る。タップで速く） ---------- //
+		else if (step == battle_D_Step_Boss_Appear) {
+			TiMerRun();
+			if (timer >= battle_D_Boss_Appear_Time_WaitTo_Appear) {
+				StepNexT(0);
+				step_Second = 0;
+
+				battle_D_Boss_Appear_Boss_Walk_Step = 0;
+				battle_D_Boss_Appear_Time_Walk_Interval = battle_D_Boss_Appear_Time_Walk_Interval_Standard;
+				battle_D_Boss_Appear_Boss_Pos_Y_Start = PSS(battle_D_Boss_Appear_Boss_Pos_Y_Target) - PSS(battle_D_Boss_Appear_Boss_Walk_Up_Pos_Y) * battle_D_Boss_Appear_Boss_Walk_Up_Step;
+
+				boss_Obj.SetActive(true);
+				ParentSet(boss_Obj, object_Obj);
+				PosSet(boss_Obj, 0, battle_D_Boss_Appear_Boss_Pos_Y_Start);
+				PosSet(boss_Obj_Sprite, 0, 0);
+				ScaleSet(boss_Obj, battle_D_Boss_Appear_Boss_Scale);
+				boss_SpriteName = boss_SpriteName_Battle_D_Boss_Walk;
+				boss_Sprite_Step = 1;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				boss_Sprite.alpha = 1;
+				boss_Sprite.depth = battle_D_Boss_Appear_Boss_Depth;
+
+				ScaleSet(player_Obj, battle_D_Boss_Appear_Player_Scale);
+			}
+		} else if (step == battle_D_Step_Boss_Appear + 1) {
+			TiMerRun();
+			if (timer >= battle_D_Boss_Appear_Time_Walk_Interval) {
+				timer -= battle_D_Boss_Appear_Time_Walk_Interval;
+				battle_D_Boss_Appear_Boss_Walk_Step++;
+
+				boss_Sprite_Step = (battle_D_Boss_Appear_Boss_Walk_Step - 1) % boss_Sprite_Step_Max_Walk + 1;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				if (battle_D_Boss_Appear_Boss_Walk_Step <= battle_D_Boss_Appear_Boss_Walk_Up_Step) {
+					PosAddY(boss_Obj, PSS(battle_D_Boss_Appear_Boss_Walk_Up_Pos_Y));
+				}
+
+				main.Camera_Shake(main.camera_Shake_Distance_1, main.camera_Shake_Number_1, 0);
+				sound.Play(sound.se_Strong_Foot_Step, ref sound.volume_Se_Strong_Foot_Step, sound_Se_Foot_Step_Boss_Volume_A);
+
+				if (battle_D_Boss_Appear_Boss_Walk_Step >= battle_D_Boss_Appear_Boss_Walk_Step_Max) {
+					StepTO(battle_D_Step_Boss_Roar, 0);
+					PosSetY(boss_Obj, PSS(battle_D_Boss_Appear_Boss_Pos_Y_Target));
+					boss_Sprite_Step = 1;
+					SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				}
+			}
+		}
+		// ---------- 吠える ---------- //
+		else if (step == battle_D_Step_Boss_Roar) {
+			TiMerRun();
+			if (timer >= battle_D_Boss_Roar_Time_WaitTo_Roar) {
+				StepNexT(battle_D_Boss_Roar_Time_WaitTo_Roar);
+				boss_SpriteName = boss_SpriteName_Battle_D_Boss_Roar;
+				boss_Sprite_Step = 1;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+			}
+		} else if (step == battle_D_Step_Boss_Roar + 1) {
+			TiMerRun();
+			if (timer < battle_D_Boss_Roar_Time_1) {
+				int n = (int)(timer / (battle_D_Boss_Roar_Time_1 / battle_D_Boss_Roar_Step_Start)) + 1;
+				if (n != boss_Sprite_Step) {
+					boss_Sprite_Step = n;
+					SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				}
+			} else {
+				StepNexT(battle_D_Boss_Roar_Time_1);
+				step_Second = 0;
+				boss_Sprite_Step = battle_D_Boss_Roar_Step_Start;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+
+				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_B,
+					PosX(boss_Obj) + PSS(battle_D_Boss_Roar_Effect_Pos_X_Offset) * ScaleX(boss_Obj),
+					PosY(boss_Obj) + PSS(battle_D_Boss_Roar_Effect_Pos_Y_Offset) * ScaleY(boss_Obj));
+				main.Camera_Shake_Loop(camera_Loop_Shake_Time, camera_Loop_Shake_Distance, main.camera_Shake_Number_1, 0);
+				main.Camera_Angle_Loop(camera_Loop_C_Time, camera_Loop_C_Angle, Gp.right);
+
+				sound.Play(sound.se_Strong_Roar, ref sound.volume_Se_Strong_Roar, sound_Se_Strong_Roar_Volume);
+			}
+		} else if (step == battle_D_Step_Boss_Roar + 2) {
+			TiMerRun();
+			timer_Second += Time.deltaTime;
+			if (timer_Second >= boss_Sprite_Time_Action_Interval) {
+				timer_Second -= boss_Sprite_Time_Action_Interval;
+				if (boss_Sprite_Step < battle_D_Boss_Roar_Step_Max) {
+					boss_Sprite_Step++;
+				} else {
+					boss_Sprite_Step = battle_D_Boss_Roar_Step_Start;
+				}
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+			}
+			if (timer >= battle_D_Boss_Roar_Time_2) {
+				StepTO(battle_D_Step_Boss_Jump, 0);
+				main.camera_Shake_Loop_Is_Active = false;
+				main.camera_Object_Angle_Loop_Is_Active = false;
+				AngleSet(main.camera_Obj_Object_pivot, 0);
+
+				boss_SpriteName = boss_SpriteName_Battle_D_Boss_Walk;
+				boss_Sprite_Step = 1;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+			}
+		}
+		// ---------- 跳び降りる ---------- //
+		else if (step == battle_D_Step_Boss_Jump) {
+			TiMerRun();
+			if (timer >= battle_D_Boss_Jump_Time_WaitTo_Jump) {
+				StepNexT(0);
+				step_Second = 0;
+
+				boss_SpriteName = boss_SpriteName_Battle_D_Boss_Jump;
+				boss_Sprite_Step = 1;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				boss_Sprite.depth = battle_D_Boss_Jump_Boss_Depth;
+
+				boss_Pos_Y_Standard = PSS(battle_D_Boss_Jump_Boss_Pos_Y_Start);
+				boss_Pos_Y_Target = PSS(battle_D_Boss_Jump_Boss_Pos_Y_Target);
+				boss_Anim_Pos_Y = AnimationCurve.Linear(0, boss_Pos_Y_Standard, battle_D_Boss_Jump_Time, boss_Pos_Y_Target);
+				main.camera_Object_Pos_Y_Standard = PSS(battle_D_Boss_Jump_Camera_Pos_Y_Start);
+				main.camera_Object_Pos_Y_Target = PSS(battle_D_Boss_Jump_Camera_Pos_Y_Target);
+
+				main.Effect_Activate(main.effect_Number_Battle_Player_Jump, main.effect_State_Battle_Player_Jump,
+					PosX(boss_Obj) + PSS(boss_Effect_Jump_Pos_X) * ScaleX(boss_Obj), PosY(boss_Obj) + boss_Effect_Jump_Pos_Y, 0, ScaleX(boss_Obj));
+
+				sound.Play(sound.se_Strong_Jump, ref sound.volume_Se_Strong_Jump, sound_Se_Strong_Jump_Volume);
+			}
+		} else if (step == battle_D_Step_Boss_Jump + 1) {
+			TiMerRun();
+
+			// プレイヤーは着地の前に飛び退く
+			if (step_Second == 0 && timer >= battle_D_Boss_Jump_Time_WaitTo_Landing) {
+				step_Second = 1;
+				timer_Second = 0;
+
+				player_Step = 1;
+				player_SpriteName = player_SpriteName_Battle_D_BackStep + player_Step + "_";
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Scale_Standard = ScaleX(player_Obj);
+				player_Pos_X_Target = PSS(battle_D_Boss_Jump_Player_Pos_X_Target);
+				player_Pos_Y_Target = PSS(battle_D_Boss_Jump_Player_Pos_Y_Target);
+				player_Scale_Target = battle_D_Boss_Jump_Player_Scale_Target;
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_D_Boss_Jump_Time_Player_BackStep, player_Pos_X_Target);
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_D_Boss_Jump_Time_Player_BackStep, player_Pos_Y_Target);
+				player_Anim_Scale = AnimationCurve.Linear(0, player_Scale_Standard, battle_D_Boss_Jump_Time_Player_BackStep, player_Scale_Target);
+
+				sound.Play(sound.se_Action_Normal, ref sound.volume_Se_Action_Normal, sound_Se_Action_Normal_Volume_B);
+			} else if (step_Second == 1) {
+				timer_Second += Time.deltaTime;
+				if (timer_Second < battle_D_Boss_Jump_Time_Player_BackStep) {
+					PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer_Second), player_Anim_Pos_Y.Evaluate(timer_Second) + PSS(battle_D_Boss_Jump_Player_Pos_Y_Distance) * battle_D_Boss_Jump_Anim_Player_Pos_Y.Evaluate(timer_Second));
+					ScaleSet(player_Obj, player_Anim_Scale.Evaluate(timer_Second));
+				} else {
+					step_Second = 2;
+					PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Target);
+					ScaleSet(player_Obj, player_Scale_Target);
+					player_Step = 2;
+					player_SpriteName = player_SpriteName_Battle_D_BackStep + player_Step + "_";
+					SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+				}
+			}
+
+			if (timer < battle_D_Boss_Jump_Time) {
+				PosSetY(boss_Obj, boss_Anim_Pos_Y.Evaluate(timer) + PSS(battle_D_Boss_Jump_Anim_Boss_Pos_Y.Evaluate(timer)));
+				PosSetY(main.camera_Obj_Object_pivot, main.camera_Object_Pos_Y_Standard + (main.camera_Object_Pos_Y_Target - main.camera_Object_Pos_Y_Standard) * battle_D_Boss_Jump_Anim_Camera_Pos_Y.Evaluate(timer));
+			} else if (step_Second == 2) {
+				StepTO(battle_D_Step_Boss_Landing, 0);
+				PosSetY(boss_Obj, boss_Pos_Y_Target);
+				main.Camera_Target_PosY();
+
+				// 着地
+				boss_Sprite_Step = 2;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+
+				shadow_Obj_Boss.SetActive(true);
+				ParentSet(shadow_Obj_Boss, boss_Obj_Sprite);
+				ScaleSet(shadow_Obj_Boss, 1);
+				main.ShadowSet(shadow_Obj_Boss, ref shadow_Sprite_Boss, 0, PSS(battle_D_Boss_Jump_Boss_Shadow_Pos_Y_Offset), 198, 42);
+				shadow_Sprite_Boss.alpha = shadow_Alpha;
+
+				float effect_Pos_Y = PosY(boss_Obj) + PSS(battle_D_Boss_Jump_Effect_Pos_Y_Offset) * ScaleY(boss_Obj);
+				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Battle_Boss_Down_A, PosX(boss_Obj), effect_Pos_Y);
+				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Battle_Boss_Down_B, PosX(boss_Obj), effect_Pos_Y);
+				main.Camera_Shake(main.camera_Shake_Distance_4, main.camera_Shake_Number_3, main.camera_Shake_Angle_2);
+				Color_Activate();
+
+				sound.Play(sound.se_Strong_Down, ref sound.volume_Se_Strong_Down, sound_Se_Strong_Down_Volume);
+			}
+		}
+		// ---------- 着地 - 立ち上がる ---------- //
+		else if (step == battle_D_Step_Boss_Landing) {
+			TiMerRun();
+			if (timer >= battle_D_Boss_Landing_Time_WaitTo_StandUp) {
+				StepTO(battle_D_Step_Boss_Run, 0);
+				step_Second = 0;
+
+				boss_SpriteName = boss_SpriteName_Battle_D_Boss_Punch;
+				boss_Sprite_Step = 1;
+				boss_Sprite_Step_Max = boss_Sprite_Step_Max_Walk;
+				boss_Sprite_Timer = 0;
+				boss_Sprite_Time = boss_Sprite_Time_Action_Interval;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				boss_Sprite_Is_Active = true;
+
+				player_Step = 1;
+				player_SpriteName = player_SpriteName_Battle_D_Punch + player_Step + "_";
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+			}
+		}
+		// ---------- 駆け寄る ---------- //
+		else if (step == battle_D_Step_Boss_Run) {
+			TiMerRun();
+			if (step_Second == 0) {
+				if (timer >= battle_D_Boss_Run_Time_WaitTo_Bgm) {
+					step_Second = 1;
+					Sound_Bgm_B_Start_Activate();
+					sound.Fade_Activate(ref sound.isFade_Bgm_Battle_Loop, sound_Bgm_Fade_Time, sound.bgm_Battle_Loop.volume, 0, ref sound.timer_Bgm_Battle_Loop, ref sound.time_Bgm_Battle_Loop, ref sound.anim_Bgm_Battle_Loop);
+				}
+			} else if (timer >= battle_D_Boss_Run_Time_WaitTo_Bgm + battle_D_Boss_Run_Time_WaitTo_Run) {
+				StepNexT(battle_D_Boss_Run_Time_WaitTo_Bgm + battle_D_Boss_Run_Time_WaitTo_Run);
+
+				boss_SpriteName = boss_SpriteName_Battle_Boss_Run_Front_A;
+				boss_Sprite_Step = 1;
+				boss_Sprite_Step_Max = boss_Sprite_Step_Max_Run;
+				boss_Sprite_Timer = 0;
+				boss_Sprite_Time = boss_Sprite_Time_Run;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				boss_Sprite_Is_RunFront = true;
+
+				boss_Scale_Standard = ScaleX(boss_Obj);
+				boss_Scale_Target = battle_D_Boss_Run_Boss_Scale_Target;
+				boss_Anim_Scale = AnimationCurve.Linear(0, boss_Scale_Standard, battle_D_Boss_Run_Time_Run, boss_Scale_Target);
+
+				main.Effect_Activate(main.effect_Number_Battle_Player_Jump, main.effect_State_Battle_Boss_Start_Run,
+					PosX(boss_Obj) + PSS(boss_Effect_Start_Run_Pos_X) * ScaleX(boss_Obj), PosY(boss_Obj) + boss_Effect_Start_Run_Pos_Y, 0, ScaleX(boss_Obj));
+				boss_Effect_Timer = 0;
+				boss_Effect_Is_Active = true;
+
+				Sound_Foot_Step_Boss_Activate(sound_Se_Foot_Step_Boss_Volume_A);
+			}
+		} else if (step == battle_D_Step_Boss_Run + 1) {
+			TiMerRun();
+			if (timer < battle_D_Boss_Run_Time_Run) {
+				ScaleSet(boss_Obj, boss_Anim_Scale.Evaluate(timer));
+			} else {
+				StepNexT(battle_D_Boss_Run_Time_Run);
+				ScaleSet(boss_Obj, boss_Scale_Target);
+			}
+		} else if (step == battle_D_Step_Boss_Run + 2) {
+			Chart_Battle_FadeOut(Gp.scene_Battle_E, fade_Alpha_Speed);
+		}
+
+		// ==================== 戦闘E ==================== //
+
+		// ---------- 開始 - フェードイン ---------- //
+		else if (step == battle_E_Step_StartUp) {
+			TiMerRun();
+			if (timer >= battle_E_StartUp_Time_WaitTo_FadeIn) {
+				StepTO(battle_E_Step_FadeIn, 0);
+			}
+		} else if (step == battle_E_Step_FadeIn) {
+			float fade_Alpha = screen_Color_Sprite.alpha - TiMe(fade_Alpha_Speed);
+			if (fade_Alpha <= 0) {
+				StepTO(battle_E_Step_Length, 0);
+				screen_Color_Sprite.alpha = 0;
+
+				// 睨み合い：カメラが寄りながら揺れる（Camera_Update が動かす）
+				camera_Timer = 0;
+				battle_E_Camera_Is_Active = true;
+				battle_E_Camera_Is_Size = true;
+
+				Sound_Foot_Step_Boss_Activate(sound_Se_Foot_Step_Boss_Volume_B);
+			} else {
+				screen_Color_Sprite.alpha = fade_Alpha;
+			}
+		} else if (step == battle_E_Step_Length) {
+			TiMerRun();
+			if (timer >= battle_E_Time) {
+				StepNexT(battle_E_Time);
+				battle_E_Camera_Is_Size = false;
+				main.camera_Object.orthographicSize = battle_E_Camera_Size_Target;
+			}
+		} else if (step == battle_E_Step_Length + 1) {
+			Chart_Battle_FadeOut(Gp.scene_Battle_F, battle_E_Length_Screen_Color_Alpha_Speed);
 		}
 	}
 
@@ -634,6 +1173,31 @@ public partial class Battle : MyBehaviour
 		sound.Play(sound.se_Hit_Blow, ref sound.volume_Se_Hit_Blow, sound_Se_Hit_Blow_Volume);
 	}
 
+	// 跳躍中の見た目（戦闘C。Input_Began が作ったアニメを当てる）
+	private void Chart_Battle_C_Jump_Refresh (float Timer) {
+		PosSet(player_Obj, player_Anim_Pos_X.Evaluate(Timer), player_Anim_Pos_Y.Evaluate(Timer));
+		ScaleSet(player_Obj, player_Anim_Scale.Evaluate(Timer));
+		shadow_Sprite_Player_Common.alpha = shadow_Player_Anim_Alpha.Evaluate(Timer);
+
+		PosSetY(effect_Depth_Obj_Pack, effect_Depth_Anim_Pos_Y.Evaluate(Timer));
+		for (int i = 0; i < effect_Depth_Obj.Length; i++) {
+			effect_Depth_Sprite_1[i].alpha = effect_Depth_Anim_Alpha_1.Evaluate(Timer);
+			effect_Depth_Sprite_2[i].alpha = effect_Depth_Anim_Alpha_2.Evaluate(Timer);
+		}
+
+		float border_Color = screen_Border_Anim_Color.Evaluate(Timer);
+		SpriteColor(ref screen_Border_Sprite_Horizontal_Left, border_Color, screen_Border_Anim_Alpha_Horizontal.Evaluate(Timer));
+		SpriteColor(ref screen_Border_Sprite_Horizontal_Right, border_Color, screen_Border_Anim_Alpha_Horizontal.Evaluate(Timer));
+		SpriteColor(ref screen_Border_Sprite_Vertical_Top, border_Color, screen_Border_Anim_Alpha_Vertical.Evaluate(Timer));
+		SpriteColor(ref screen_Border_Sprite_Vertical_Bottom, border_Color, screen_Border_Anim_Alpha_Vertical.Evaluate(Timer));
+
+		bg_Color_Sprite.color = new Color(bg_Color_Anim_Color_R.Evaluate(Timer), bg_Color_Anim_Color_G.Evaluate(Timer), bg_Color_Anim_Color_B.Evaluate(Timer), 1);
+		PosSetY(bg_Ground_Obj, bg_Ground_Anim_Pos_Y.Evaluate(Timer));
+
+		main.Camera_Refresh_Angle(Timer);
+		main.Camera_Refresh_CameraSize(Timer);
+	}
+
 	// 連打の当たりの音（A・B・C を順に）
 	private void Chart_Battle_Sound_Hit_Small () {
 		int n = step_Fourth % 3;
@@ -647,8 +1211,8 @@ public partial class Battle : MyBehaviour
 	}
 
 	// 白へフェードアウトして次のパートへ
-	private void Chart_Battle_FadeOut (int Scene_Next) {
-		float fade_Alpha = screen_Color_Sprite.alpha + TiMe(fade_Alpha_Speed);
+	private void Chart_Battle_FadeOut (int Scene_Next, float Speed) {
+		float fade_Alpha = screen_Color_Sprite.alpha + TiMe(Speed);
 		if (fade_Alpha >= 1) {
 			StepNexT(0);
 			screen_Color_Obj.SetActive(true);
