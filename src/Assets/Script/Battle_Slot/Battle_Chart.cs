@@ -1109,6 +1109,733 @@ public partial class Battle : MyBehaviour
 		} else if (step == battle_E_Step_Length + 1) {
 			Chart_Battle_FadeOut(Gp.scene_Battle_F, battle_E_Length_Screen_Color_Alpha_Speed);
 		}
+
+		// ==================== 戦闘F ==================== //
+
+		// ---------- 開始 - フェードイン ---------- //
+		else if (step == battle_F_Step_StartUp) {
+			TiMerRun();
+			if (timer >= battle_F_StartUp_Time_WaitTo_FadeIn) {
+				StepTO(battle_F_Step_FadeIn, 0);
+			}
+		} else if (step == battle_F_Step_FadeIn) {
+			float fade_Alpha = screen_Color_Sprite.alpha - TiMe(fade_Alpha_Speed);
+			if (fade_Alpha <= 0) {
+				StepTO(battle_F_Step_Boss_Appear, 0);
+				screen_Color_Sprite.alpha = 0;
+
+				Chart_Battle_Boss_Run_In(battle_F_Boss_Pos_X_Start, battle_F_Boss_Pos_Y_Start, battle_F_Boss_Obj_Sprite_Pos_Y);
+			} else {
+				screen_Color_Sprite.alpha = fade_Alpha;
+			}
+		}
+		// ---------- ボス登場（左から走って来る） ---------- //
+		else if (step == battle_F_Step_Boss_Appear) {
+			float boss_Pos_X = PosX(boss_Obj) + TiMe(PSS(boss_Run_Speed));
+			if (boss_Pos_X >= PSS(battle_F_Boss_Pos_X_Target)) {
+				StepTO(battle_F_Step_Boss_Heading_A, 0);
+				PosSetX(boss_Obj, PSS(battle_F_Boss_Pos_X_Target));
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Heading_A);
+			} else {
+				PosSetX(boss_Obj, boss_Pos_X);
+			}
+		}
+		// ---------- 頭突きA（プレイヤーは受けて押し下がる） ---------- //
+		else if (step == battle_F_Step_Boss_Heading_A) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Heading_A_Time_WaitTo_Hit) {
+				StepNexT(battle_F_Boss_Heading_A_Time_WaitTo_Hit);
+				Chart_Battle_F_Heading(battle_F_Boss_Heading_A_Effect_Pos_X_Offset, battle_F_Boss_Heading_A_Effect_Pos_Y_Offset, player_SpriteName_Battle_F_Player_Block_A,
+					battle_F_Boss_Heading_A_Time_Player_Back_Step_Start, battle_F_Boss_Heading_A_Player_Pos_X_Distance, battle_F_Boss_Heading_A_Time_Player_Back);
+			}
+		} else if (step == battle_F_Step_Boss_Heading_A + 1) {
+			TiMerRun();
+			if (timer < battle_F_Boss_Heading_A_Time_Player_Back) {
+				Chart_Battle_F_Player_Back(player_SpriteName_Battle_F_Player_Block_A, battle_F_Boss_Heading_A_Time_Player_Back_Step_Start, battle_F_Boss_Heading_A_Time_Player_Back_Step,
+					battle_F_Boss_Heading_A_Time_Player_Back, battle_F_Boss_Heading_A_Anim_Player_Pos_Y);
+			} else {
+				StepNexT(battle_F_Boss_Heading_A_Time_Player_Back);
+				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Standard);
+			}
+		} else if (step == battle_F_Step_Boss_Heading_A + 2) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Heading_A_Time_Player_Action_End) {
+				StepTO(battle_F_Step_Boss_Forward_A, 0);
+				Chart_Battle_F_Player_Standby();
+				Chart_Battle_F_Boss_Forward(battle_F_Boss_Forward_A_Time, battle_F_Boss_Forward_A_Boss_Pos_X_Target, battle_F_Boss_Forward_A_Camera_Pos_X_Target);
+			}
+		}
+		// ---------- 前へ出るA ---------- //
+		else if (step == battle_F_Step_Boss_Forward_A) {
+			TiMerRun();
+			if (timer < battle_F_Boss_Forward_A_Time) {
+				PosSetX(boss_Obj, boss_Anim_Pos_X.Evaluate(timer));
+				main.Camera_Refresh_PosX(timer);
+			} else {
+				StepTO(battle_F_Step_Boss_Heading_B, 0);
+				PosSetX(boss_Obj, boss_Pos_X_Target);
+				main.Camera_Target_PosX();
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Heading_B);
+			}
+		}
+		// ---------- 頭突きB ---------- //
+		else if (step == battle_F_Step_Boss_Heading_B) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Heading_B_Time_WaitTo_Hit) {
+				StepNexT(battle_F_Boss_Heading_B_Time_WaitTo_Hit);
+				Chart_Battle_F_Heading(battle_F_Boss_Heading_B_Effect_Pos_X_Offset, battle_F_Boss_Heading_B_Effect_Pos_Y_Offset, player_SpriteName_Battle_F_Player_Block_B,
+					battle_F_Boss_Heading_B_Time_Player_Back_Step_Start, battle_F_Boss_Heading_B_Player_Pos_X_Distance, battle_F_Boss_Heading_B_Time_Player_Back);
+			}
+		} else if (step == battle_F_Step_Boss_Heading_B + 1) {
+			TiMerRun();
+			if (timer < battle_F_Boss_Heading_B_Time_Player_Back) {
+				Chart_Battle_F_Player_Back(player_SpriteName_Battle_F_Player_Block_B, battle_F_Boss_Heading_B_Time_Player_Back_Step_Start, battle_F_Boss_Heading_B_Time_Player_Back_Step,
+					battle_F_Boss_Heading_B_Time_Player_Back, battle_F_Boss_Heading_B_Anim_Player_Pos_Y);
+			} else {
+				StepNexT(battle_F_Boss_Heading_B_Time_Player_Back);
+				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Standard);
+			}
+		} else if (step == battle_F_Step_Boss_Heading_B + 2) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Heading_B_Time_Player_Action_End) {
+				StepTO(battle_F_Step_Boss_Forward_B, 0);
+				Chart_Battle_F_Player_Standby();
+				Chart_Battle_F_Boss_Forward(battle_F_Boss_Forward_B_Time, battle_F_Boss_Forward_B_Boss_Pos_X_Target, battle_F_Boss_Forward_B_Camera_Pos_X_Target);
+			}
+		}
+		// ---------- 前へ出るB ---------- //
+		else if (step == battle_F_Step_Boss_Forward_B) {
+			TiMerRun();
+			if (timer < battle_F_Boss_Forward_B_Time) {
+				PosSetX(boss_Obj, boss_Anim_Pos_X.Evaluate(timer));
+				main.Camera_Refresh_PosX(timer);
+			} else {
+				StepTO(battle_F_Step_Boss_Punch_A, 0);
+				PosSetX(boss_Obj, boss_Pos_X_Target);
+				main.Camera_Target_PosX();
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Punch_A);
+			}
+		}
+		// ---------- パンチA（かわす） ---------- //
+		else if (step == battle_F_Step_Boss_Punch_A) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Punch_A_Time_WaitTo_Hit) {
+				StepNexT(battle_F_Boss_Punch_A_Time_WaitTo_Hit);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_A, 1);
+				sound.Play(sound.se_Strong_Punch_Miss, ref sound.volume_Se_Strong_Punch_Miss, sound_Se_Strong_Punch_Miss_Volume);
+			}
+		} else if (step == battle_F_Step_Boss_Punch_A + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Punch_A_Time_End) {
+				StepTO(battle_F_Step_Boss_Punch_B, 0);
+				Chart_Battle_F_Player_Standby();
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Punch_B);
+			}
+		}
+		// ---------- パンチB（かわして下がる） ---------- //
+		else if (step == battle_F_Step_Boss_Punch_B) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Punch_B_Time_WaitTo_Hit) {
+				StepNexT(battle_F_Boss_Punch_B_Time_WaitTo_Hit);
+				step_Second = 0;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
+
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_B, battle_F_Boss_Punch_B_Time_Player_Back_Step_Start);
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Pos_X_Target = player_Pos_X_Standard + PSS(battle_F_Boss_Punch_B_Player_Pos_X_Distance);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Boss_Punch_B_Time_Player_Back, player_Pos_X_Target);
+
+				sound.Play(sound.se_Strong_Punch_Miss, ref sound.volume_Se_Strong_Punch_Miss, sound_Se_Strong_Punch_Miss_Volume);
+			}
+		} else if (step == battle_F_Step_Boss_Punch_B + 1) {
+			TiMerRun();
+			if (step_Second == 0 && timer >= battle_F_Boss_Punch_B_Time_End) {
+				step_Second = 1;
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_B, battle_F_Boss_Punch_B_Time_Player_Back_Step);
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Jump_Prepare);
+			}
+			if (timer < battle_F_Boss_Punch_B_Time_Player_Back) {
+				PosSetX(player_Obj, player_Anim_Pos_X.Evaluate(timer));
+			} else {
+				StepTO(battle_F_Step_Boss_Jump_Punch, 0);
+				PosSetX(player_Obj, player_Pos_X_Target);
+				Chart_Battle_F_Player_Standby();
+			}
+		}
+		// ---------- 跳びかかりパンチ（プレイヤーはバク転でかわす） ---------- //
+		else if (step == battle_F_Step_Boss_Jump_Punch) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Jump_Punch_Time_WaitTo_Jump) {
+				StepNexT(0);
+				step_Second = 0;
+
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName_Battle_F_Boss_Jump, 0);
+				boss_Pos_X_Standard = PosX(boss_Obj);
+				boss_Pos_Y_Standard = PosY(boss_Obj);
+				boss_Pos_X_Target = boss_Pos_X_Standard + PSS(battle_F_Boss_Jump_Punch_Boss_Pos_X_Distance);
+				boss_Anim_Pos_X = AnimationCurve.Linear(0, boss_Pos_X_Standard, battle_F_Boss_Jump_Punch_Time_Boss_Jump, boss_Pos_X_Target);
+
+				sound.Play(sound.se_Strong_Jump, ref sound.volume_Se_Strong_Jump, sound_Se_Strong_Jump_Volume);
+			}
+		} else if (step == battle_F_Step_Boss_Jump_Punch + 1) {
+			TiMerRun();
+
+			if (step_Second == 0 && timer >= battle_F_Boss_Jump_Punch_Player_Jump_Time) {
+				step_Second = 1;
+				timer_Second = 0;
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Backflip, 1);
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Pos_X_Target = player_Pos_X_Standard + PSS(battle_F_Boss_Jump_Punch_Player_Pos_X_Distance);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Boss_Jump_Punch_Time_Player_Jump, player_Pos_X_Target);
+				sound.Play(sound.se_Action_Speed, ref sound.volume_Se_Action_Speed, sound_Se_Action_Speed_Volume_B);
+			} else if (step_Second == 1) {
+				timer_Second += Time.deltaTime;
+				if (timer_Second < battle_F_Boss_Jump_Punch_Time_Player_Jump) {
+					PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer_Second), player_Pos_Y_Standard + PSS(battle_F_Boss_Jump_Punch_Anim_Player_Pos_Y_A.Evaluate(timer_Second)));
+					SpriteRefresh(ref player_Sprite, player_SpriteName_Battle_F_Player_Backflip, (int)(timer_Second / battle_F_Boss_Jump_Punch_Time_Player_Jump_Sprite_Interval) + 1);
+				} else {
+					step_Second = 2;
+					PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Standard);
+					Chart_Battle_F_Player_Standby();
+					sound.Play(sound.se_Landing, ref sound.volume_Se_Landing, sound_Se_Landing_Volume);
+				}
+			}
+
+			if (timer < battle_F_Boss_Jump_Punch_Time_Boss_Jump) {
+				PosSet(boss_Obj, boss_Anim_Pos_X.Evaluate(timer), boss_Pos_Y_Standard + PSS(battle_F_Boss_Jump_Punch_Anim_Boss_Pos_Y.Evaluate(timer)));
+			} else if (step_Second == 2) {
+				StepNexT(battle_F_Boss_Jump_Punch_Time_Boss_Jump);
+				PosSet(boss_Obj, boss_Pos_X_Target, boss_Pos_Y_Standard);
+
+				// 床を殴る
+				boss_SpriteName = boss_SpriteName_Battle_F_Boss_Punch_C;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 1);
+				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Battle_Boss_Down_A,
+					PosX(boss_Obj) + PSS(battle_F_Boss_Jump_Punch_Effect_Pos_X_Offset), PosY(boss_Obj) + PSS(battle_F_Boss_Jump_Punch_Effect_Pos_Y_Offset));
+				main.Camera_Shake(main.camera_Shake_Distance_3, main.camera_Shake_Number_2, main.camera_Shake_Angle_1);
+				sound.Play(sound.se_Strong_Down, ref sound.volume_Se_Strong_Down, sound_Se_Strong_Down_Volume);
+
+				main.Camera_Animation_PosX(battle_F_Boss_Jump_Punch_Time_Camera, PSS(battle_F_Boss_Jump_Punch_Camera_Pos_X_Target));
+				main.Camera_Animation_CameraSize(battle_F_Boss_Jump_Punch_Time_Camera, battle_F_Boss_Jump_Punch_Camera_CameraSize);
+			}
+		} else if (step == battle_F_Step_Boss_Jump_Punch + 2) {
+			TiMerRun();
+			if (timer < battle_F_Boss_Jump_Punch_Time_Camera) {
+				main.Camera_Refresh_PosX(timer);
+				main.Camera_Refresh_CameraSize(timer);
+			} else {
+				StepTO(battle_F_Step_Player_Combo_Attack, 0);
+				main.Camera_Target_PosX();
+				main.Camera_Target_CameraSize();
+			}
+		}
+		// ---------- 反撃の構え ---------- //
+		else if (step == battle_F_Step_Player_Combo_Attack) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Combo_Attack_Time_WaitTo_Stantby) {
+				StepTO(battle_F_Step_Player_Run, 0);
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Squat);
+
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 駆け寄る（走る間のタップは先行入力） ---------- //
+		else if (step == battle_F_Step_Player_Run + 1) {
+			TiMerRun();
+			if (timer < battle_F_Player_Run_Time) {
+				PosSetX(player_Obj, player_Anim_Pos_X.Evaluate(timer));
+				Player_ResidueShadow_Timer(PosX(player_Obj), PosY(player_Obj) + PosY(player_Obj_Sprite), player_Obj, player_Obj, player_Sprite.spriteName, player_Sprite.width, player_Sprite.height, player_Sprite.depth - 1);
+				main.Camera_Refresh_PosX(timer);
+				main.Camera_Refresh_CameraSize(timer);
+			} else {
+				StepTO(battle_F_Step_Player_Punch_A, 0);
+				PosSetX(player_Obj, player_Pos_X_Target);
+				main.Camera_Target_PosX();
+				main.Camera_Target_CameraSize();
+				Sound_Foot_Step_Disadbled();
+				Chart_Battle_F_Player_Standby();
+				Chart_Battle_F_Input_Advance();
+			}
+		}
+		// ---------- 連打（各門 +1~+3 が一撃。タップが途切れると Chart_Battle_F_Boss_Recovery でパンチAへ戻る） ---------- //
+		else if (step > battle_F_Step_Player_Punch_A && step < battle_F_Step_Player_Punch_B) {
+			Chart_Battle_F_Player_Attack(player_SpriteName_Battle_F_Player_Punch_A, battle_F_Player_Punch_A_Effect_Pos_X_Offset, battle_F_Player_Punch_A_Effect_Pos_Y_Offset, battle_F_Step_Player_Punch_B);
+		} else if (step == battle_F_Step_Player_Punch_B) {
+			Chart_Battle_F_Boss_Recovery();
+		} else if (step > battle_F_Step_Player_Punch_B && step < battle_F_Step_Player_Punch_C) {
+			Chart_Battle_F_Player_Attack(player_SpriteName_Battle_F_Player_Punch_B, battle_F_Player_Punch_B_Effect_Pos_X_Offset, battle_F_Player_Punch_B_Effect_Pos_Y_Offset, battle_F_Step_Player_Punch_C);
+		} else if (step == battle_F_Step_Player_Punch_C) {
+			Chart_Battle_F_Boss_Recovery();
+		} else if (step > battle_F_Step_Player_Punch_C && step < battle_F_Step_Player_Kick_A) {
+			Chart_Battle_F_Player_Attack(player_SpriteName_Battle_F_Player_Punch_C, battle_F_Player_Punch_C_Effect_Pos_X_Offset, battle_F_Player_Punch_C_Effect_Pos_Y_Offset, battle_F_Step_Player_Kick_A);
+		} else if (step == battle_F_Step_Player_Kick_A) {
+			Chart_Battle_F_Boss_Recovery();
+		} else if (step > battle_F_Step_Player_Kick_A && step < battle_F_Step_Player_Kick_B) {
+			Chart_Battle_F_Player_Attack(player_SpriteName_Battle_F_Player_Kick_A, battle_F_Player_Kick_A_Effect_Pos_X_Offset, battle_F_Player_Kick_A_Effect_Pos_Y_Offset, battle_F_Step_Player_Kick_B);
+		} else if (step == battle_F_Step_Player_Kick_B) {
+			Chart_Battle_F_Boss_Recovery();
+		} else if (step > battle_F_Step_Player_Kick_B && step < battle_F_Step_Player_Punch_D_1) {
+			Chart_Battle_F_Player_Attack(player_SpriteName_Battle_F_Player_Kick_B, battle_F_Player_Kick_B_Effect_Pos_X_Offset, battle_F_Player_Kick_B_Effect_Pos_Y_Offset, battle_F_Step_Player_Punch_D_1);
+		} else if (step == battle_F_Step_Player_Punch_D_1) {
+			Chart_Battle_F_Boss_Recovery();
+		} else if (step > battle_F_Step_Player_Punch_D_1 && step < battle_F_Step_Player_Punch_E) {
+			Chart_Battle_F_Player_Attack(player_SpriteName_Battle_F_Player_Punch_D, battle_F_Player_Punch_D_Effect_Pos_X_Offset, battle_F_Player_Punch_D_Effect_Pos_Y_Offset, battle_F_Step_Player_Punch_E);
+		} else if (step == battle_F_Step_Player_Punch_E) {
+			Chart_Battle_F_Boss_Recovery();
+		} else if (step > battle_F_Step_Player_Punch_E && step < battle_F_Step_Player_Punch_D_2) {
+			Chart_Battle_F_Player_Attack(player_SpriteName_Battle_F_Player_Punch_E, battle_F_Player_Punch_E_Effect_Pos_X_Offset, battle_F_Player_Punch_E_Effect_Pos_Y_Offset, battle_F_Step_Player_Punch_D_2);
+		} else if (step == battle_F_Step_Player_Punch_D_2) {
+			Chart_Battle_F_Boss_Recovery();
+		} else if (step > battle_F_Step_Player_Punch_D_2 && step < battle_F_Step_Player_Punch_F) {
+			Chart_Battle_F_Player_Attack(player_SpriteName_Battle_F_Player_Punch_D, battle_F_Player_Punch_D_Effect_Pos_X_Offset, battle_F_Player_Punch_D_Effect_Pos_Y_Offset, battle_F_Step_Player_Punch_F);
+		} else if (step == battle_F_Step_Player_Punch_F) {
+			Chart_Battle_F_Boss_Recovery();
+		}
+		// ---------- 渾身のパンチ ---------- //
+		else if (step == battle_F_Step_Player_Punch_F + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Punch_F_Time_WaitTo_Hit) {
+				StepNexT(battle_F_Player_Punch_F_Time_WaitTo_Hit);
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Punch_F + 2 + "_", 1);
+
+				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Hit_Large,
+					PosX(player_Obj) + PSS(battle_F_Player_Punch_F_Effect_Pos_X_Offset), PosY(player_Obj) + PSS(battle_F_Player_Punch_F_Effect_Pos_Y_Offset));
+				main.Camera_Shake(main.camera_Shake_Distance_3, main.camera_Shake_Number_2, main.camera_Shake_Angle_2);
+				Color_Activate();
+
+				sound.Play(sound.se_Hit_Big, ref sound.volume_Se_Hit_Big, sound_Se_Hit_Big_Volume_A);
+			}
+		} else if (step == battle_F_Step_Player_Punch_F + 2) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Punch_F_Time_End) {
+				StepTO(battle_F_Step_Player_Hand_Pain, 0);
+			}
+		}
+		// ---------- 拳が痛い ---------- //
+		else if (step == battle_F_Step_Player_Hand_Pain) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Hand_Pain_Time_WaitTo_Action) {
+				StepNexT(battle_F_Player_Hand_Pain_Time_WaitTo_Action);
+				step_Second = 0;
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Hand_Pain, 1);
+				sound.Play(sound.se_Palm, ref sound.volume_Se_Palm, sound_Se_Palm_Volume);
+			}
+		} else if (step == battle_F_Step_Player_Hand_Pain + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Hand_Pain_Time_Action_Interval) {
+				timer -= battle_F_Player_Hand_Pain_Time_Action_Interval;
+				step_Second++;
+				SpriteRefresh(ref player_Sprite, player_SpriteName_Battle_F_Player_Hand_Pain, step_Second % 2 + 1);
+				if (step_Second >= battle_F_Player_Hand_Pain_Action_Number) {
+					StepTO(Battle_F_Boss_Touch_Head, 0);
+				}
+			}
+		}
+		// ---------- ボスは頭を掻いて立ち上がる ---------- //
+		else if (step == Battle_F_Boss_Touch_Head) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Touch_Head_Time_WaitTo_Touch) {
+				StepNexT(battle_F_Boss_Touch_Head_Time_WaitTo_Touch);
+				step_Second = 0;
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Touch_Head);
+			}
+		} else if (step == Battle_F_Boss_Touch_Head + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Touch_Head_Time_Touch) {
+				timer -= battle_F_Boss_Touch_Head_Time_Touch;
+				step_Second++;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, step_Second % 2 + 1);
+				if (step_Second >= battle_F_Boss_Touch_Head_Action_Number) {
+					StepNexT(0);
+				}
+			}
+		} else if (step == Battle_F_Boss_Touch_Head + 2) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Touch_Head_Time_WaitTo_End) {
+				StepNexT(battle_F_Boss_Touch_Head_Time_WaitTo_End);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 1);
+			}
+		} else if (step == Battle_F_Boss_Touch_Head + 3) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Touch_Head_Time_WaitTo_StandUp) {
+				StepTO(Battle_F_Boss_StandUp, 0);
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_StandUp);
+				Chart_Battle_F_Player_Standby();
+			}
+		} else if (step == Battle_F_Boss_StandUp) {
+			TiMerRun();
+			if (timer >= boss_Sprite_Time_Action_Interval) {
+				timer -= boss_Sprite_Time_Action_Interval;
+				boss_Sprite_Step++;
+				if (boss_Sprite_Step <= boss_Sprite_Step_Max_Walk) {
+					SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				} else {
+					StepTO(battle_F_Step_Player_Punch_G, 0);
+					Chart_Battle_Boss_Loop(boss_SpriteName_Battle_F_Boss_Stand_A, boss_Sprite_Step_Max_Walk, boss_Sprite_Time_Action_Interval);
+
+					main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+				}
+			}
+		}
+		// ---------- 飛び込みパンチ（効かない） ---------- //
+		else if (step == battle_F_Step_Player_Punch_G + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Punch_G_Time_WaitTo_Forward) {
+				StepNexT(battle_F_Player_Punch_G_Time_WaitTo_Forward);
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_X_Target = PSS(battle_F_Player_Punch_G_Pos_X_Target);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Player_Punch_G_Time_Forward, player_Pos_X_Target);
+				sound.Play(sound.se_Action_Speed, ref sound.volume_Se_Action_Speed, sound_Se_Action_Speed_Volume_B);
+			}
+		} else if (step == battle_F_Step_Player_Punch_G + 2) {
+			TiMerRun();
+			if (timer < battle_F_Player_Punch_G_Time_Forward) {
+				PosSetX(player_Obj, player_Anim_Pos_X.Evaluate(timer));
+			} else {
+				StepTO(battle_F_Step_Boss_Punch_D, 0);
+				PosSetX(player_Obj, player_Pos_X_Target);
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Punch_G + 2 + "_", 1);
+
+				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_A,
+					PosX(player_Obj) + PSS(battle_F_Player_Punch_G_Effect_Pos_X_Offset), PosY(player_Obj) + PSS(battle_F_Player_Punch_G_Effect_Pos_Y_Offset));
+				main.Camera_Shake(main.camera_Shake_Distance_1, main.camera_Shake_Number_1, 0);
+				sound.Play(sound.se_Hit_Small_A, ref sound.volume_Se_Hit_Small_A, sound_Se_Hit_Small_A_Volume);
+
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Stand_C);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 0);
+			}
+		}
+		// ---------- ボスのパンチD（殴り飛ばされる） ---------- //
+		else if (step == battle_F_Step_Boss_Punch_D) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Punch_D_Time_WaitTo_Action) {
+				StepNexT(battle_F_Boss_Punch_D_Time_WaitTo_Action);
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Punch_D);
+			}
+		} else if (step == battle_F_Step_Boss_Punch_D + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Punch_D_Time_WaitTo_Hit) {
+				StepNexT(battle_F_Boss_Punch_D_Time_WaitTo_Hit);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
+
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_A, 1);
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_X_Target = player_Pos_X_Standard + PSS(battle_F_Boss_Punch_D_Player_Pos_X_Distance);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Boss_Punch_D_Time_Player_Back, player_Pos_X_Target);
+				main.Camera_Animation_PosX(battle_F_Boss_Punch_D_Time_Player_Back, PSS(battle_F_Boss_Punch_D_Camera_Pos_X_Target));
+
+				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_B,
+					PosX(boss_Obj) + PSS(battle_F_Boss_Punch_D_Effect_Pos_X_Offset), PosY(boss_Obj) + PSS(battle_F_Boss_Punch_D_Effect_Pos_Y_Offset));
+				main.Camera_Shake(main.camera_Shake_Distance_2, main.camera_Shake_Number_1, main.camera_Shake_Angle_1);
+				sound.Play(sound.se_Hit_Big, ref sound.volume_Se_Hit_Big, sound_Se_Hit_Big_Volume_B);
+			}
+		} else if (step == battle_F_Step_Boss_Punch_D + 2) {
+			TiMerRun();
+			if (timer < battle_F_Boss_Punch_D_Time_Player_Back) {
+				PosSetX(player_Obj, player_Anim_Pos_X.Evaluate(timer));
+				main.Camera_Refresh_PosX(timer);
+			} else {
+				StepNexT(battle_F_Boss_Punch_D_Time_Player_Back);
+				PosSetX(player_Obj, player_Pos_X_Target);
+				main.Camera_Target_PosX();
+			}
+		} else if (step == battle_F_Step_Boss_Punch_D + 3) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Punch_D_Time_WaitTo_Stand) {
+				StepNexT(battle_F_Boss_Punch_D_Time_WaitTo_Stand);
+				Chart_Battle_F_Player_Standby();
+			}
+		} else if (step == battle_F_Step_Boss_Punch_D + 4) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Punch_D_Time_WaitTo_Boss_Stand) {
+				StepTO(battle_F_Step_Player_Jump_Kick, 0);
+				Chart_Battle_Boss_Loop(boss_SpriteName_Battle_F_Boss_Stand_B, boss_Sprite_Step_Max_Walk, boss_Sprite_Time_Action_Interval);
+
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 跳び蹴り ---------- //
+		else if (step == battle_F_Step_Player_Jump_Kick + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Jump_Kick_Time_WaitTo_Action) {
+				StepNexT(battle_F_Player_Jump_Kick_Time_WaitTo_Action);
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Pos_X_Target = PSS(battle_F_Player_Jump_Kick_Player_Pos_X_Target_A);
+				player_Pos_Y_Target = PSS(battle_F_Player_Jump_Kick_Player_Pos_Y_Target_A);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Player_Jump_Kick_Time_Jump, player_Pos_X_Target);
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_F_Player_Jump_Kick_Time_Jump, player_Pos_Y_Target);
+				sound.Play(sound.se_Action_Speed, ref sound.volume_Se_Action_Speed, sound_Se_Action_Speed_Volume_B);
+			}
+		} else if (step == battle_F_Step_Player_Jump_Kick + 2) {
+			TiMerRun();
+			if (timer < battle_F_Player_Jump_Kick_Time_Jump) {
+				PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer), player_Anim_Pos_Y.Evaluate(timer) + PSS(battle_F_Player_Jump_Kick_Anim_Player_Pos_Y.Evaluate(timer)));
+			} else {
+				StepNexT(battle_F_Player_Jump_Kick_Time_Jump);
+				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Target);
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Jump_Kick + 2 + "_", 1);
+
+				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_A,
+					PosX(player_Obj) + PSS(battle_F_Player_Jump_Kick_Effect_Pos_X_Offset), PosY(player_Obj) + PSS(battle_F_Player_Jump_Kick_Effect_Pos_Y_Offset));
+				main.Camera_Shake(main.camera_Shake_Distance_1, main.camera_Shake_Number_1, 0);
+				sound.Play(sound.se_Hit_Small_B, ref sound.volume_Se_Hit_Small_B, sound_Se_Hit_Small_B_Volume);
+
+				main.Camera_Animation_PosX(battle_F_Player_Jump_Kick_Time_Landing, PSS(battle_F_Player_Jump_Kick_Camera_Pos_X_Target));
+			}
+		} else if (step == battle_F_Step_Player_Jump_Kick + 3) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Jump_Kick_Time_Action_Interval) {
+				StepNexT(battle_F_Player_Jump_Kick_Time_Action_Interval);
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Jump_Kick + 3 + "_", 1);
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Pos_X_Target = PSS(battle_F_Player_Jump_Kick_Player_Pos_X_Target_B);
+				player_Pos_Y_Target = PSS(battle_F_Player_Jump_Kick_Player_Pos_Y_Target_B);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Player_Jump_Kick_Time_Landing, player_Pos_X_Target);
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_F_Player_Jump_Kick_Time_Landing, player_Pos_Y_Target);
+			}
+		} else if (step == battle_F_Step_Player_Jump_Kick + 4) {
+			TiMerRun();
+			if (timer < battle_F_Player_Jump_Kick_Time_Landing) {
+				PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer), player_Anim_Pos_Y.Evaluate(timer));
+				main.Camera_Refresh_PosX(timer + battle_F_Player_Jump_Kick_Time_Action_Interval);
+			} else {
+				StepTO(battle_F_Step_Boss_Heading_C, 0);
+				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Target);
+				main.Camera_Target_PosX();
+				Chart_Battle_F_Player_Standby();
+				sound.Play(sound.se_Landing, ref sound.volume_Se_Landing, sound_Se_Landing_Volume);
+			}
+		}
+		// ---------- 頭突きC（掴まれて頭突き、倒れる） ---------- //
+		else if (step == battle_F_Step_Boss_Heading_C) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Heading_C_Time_WaitTo_Catch_A) {
+				StepNexT(battle_F_Boss_Heading_C_Time_WaitTo_Catch_A);
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Heading_C);
+				sound.Play(sound.se_Action_Normal, ref sound.volume_Se_Action_Normal, sound_Se_Action_Normal_Volume_C);
+			}
+		} else if (step == battle_F_Step_Boss_Heading_C + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Heading_C_Time_WaitTo_Catch_B) {
+				StepNexT(battle_F_Boss_Heading_C_Time_WaitTo_Catch_B);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Catch, 1);
+			}
+		} else if (step == battle_F_Step_Boss_Heading_C + 2) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Heading_C_Time_WaitTo_Hit) {
+				StepNexT(battle_F_Boss_Heading_C_Time_WaitTo_Hit);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 3);
+
+				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Battle_Hit_B,
+					PosX(boss_Obj) + PSS(battle_F_Boss_Heading_C_Effect_Pos_X_Offset), PosY(boss_Obj) + PSS(battle_F_Boss_Heading_C_Effect_Pos_Y_Offset));
+				main.Camera_Shake(main.camera_Shake_Distance_3, main.camera_Shake_Number_2, main.camera_Shake_Angle_2);
+				Color_Activate();
+				sound.Play(sound.se_Hit_Strong_Head, ref sound.volume_Se_Hit_Strong_Head, sound_Se_Hit_Strong_Head_Volume_B);
+
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_B, 1);
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Pos_X_Target = PSS(battle_F_Boss_Heading_C_Player_Pos_X_Target);
+				player_Pos_Y_Target = PSS(battle_F_Boss_Heading_C_Player_Pos_Y_Target);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Boss_Heading_C_Time_Player_Down, player_Pos_X_Target);
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_F_Boss_Heading_C_Time_Player_Down, player_Pos_Y_Target);
+				main.Camera_Animation_PosX(battle_F_Boss_Heading_C_Time_Player_Down, PSS(battle_F_Boss_Heading_C_Camera_Pos_X_Target));
+				main.Camera_Animation_CameraSize(battle_F_Boss_Heading_C_Time_Player_Down, battle_F_Boss_Heading_C_Camera_CameraSize_Target);
+			}
+		} else if (step == battle_F_Step_Boss_Heading_C + 3) {
+			TiMerRun();
+			if (timer < battle_F_Boss_Heading_C_Time_Player_Down) {
+				PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer), player_Anim_Pos_Y.Evaluate(timer));
+				main.Camera_Refresh_PosX(timer);
+				main.Camera_Refresh_CameraSize(timer);
+			} else {
+				StepTO(battle_F_Step_Player_Down, 0);
+				step_Second = 0;
+				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Target);
+				main.Camera_Target_PosX();
+				main.Camera_Target_CameraSize();
+
+				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_C, 1);
+				sound.Play(sound.se_Down_Floor, ref sound.volume_Se_Down_Floor, sound_Se_Down_Floor_Volume_A);
+				Chart_Battle_Boss_Loop(boss_SpriteName_Battle_F_Boss_Stand_B, boss_Sprite_Step_Max_Walk, boss_Sprite_Time_Action_Interval);
+			}
+		}
+		// ---------- 倒れて、もがく ---------- //
+		else if (step == battle_F_Step_Player_Down) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Down_Time_WaitTo_WakeUp) {
+				StepNexT(battle_F_Player_Down_Time_WaitTo_WakeUp);
+			}
+		} else if (step == battle_F_Step_Player_Down + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Down_Time_Action_Interval) {
+				timer -= battle_F_Player_Down_Time_Action_Interval;
+				step_Second++;
+				SpriteRefresh(ref player_Sprite, player_SpriteName_Battle_F_Player_Damage_C, step_Second % 2 + 1);
+				if (step_Second >= battle_F_Player_Down_Action_Number) {
+					StepNexT(0);
+				}
+			}
+		} else if (step == battle_F_Step_Player_Down + 2) {
+			TiMerRun();
+			if (timer >= battle_F_Player_Down_Time_WaitTo_Action) {
+				StepTO(battle_F_Step_Player_Attack, 0);
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 起き上がって向かう ---------- //
+		else if (step == battle_F_Step_Player_Attack + 1) {
+			TiMerRun();
+			if (timer >= Gp.time_Sprite_Action_Interval) {
+				StepNexT(Gp.time_Sprite_Action_Interval);
+
+				player_SpriteName = player_SpriteName_Battle_F_Player_Attack_Walk;
+				player_Sprite_Step = 1;
+				player_Sprite_Step_Max = player_Sprite_Step_Max_Standard;
+				player_Sprite_Timer = 0;
+				player_Sprite_Time = player_Sprite_Time_Standard;
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+				player_Sprite_Is_Active = true;
+
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_X_Target = PSS(battle_F_Player_Attack_Player_Pos_X_Target);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Player_Attack_Time_Walk, player_Pos_X_Target);
+				main.Camera_Animation_PosX(battle_F_Player_Attack_Time_Walk, PSS(battle_F_Player_Attack_Camera_Pos_X_Target));
+				main.Camera_Animation_CameraSize(battle_F_Player_Attack_Time_Walk, battle_F_Player_Attack_Camera_CameraSize_Target);
+
+				Sound_Foot_Step_Player_Activate();
+			}
+		} else if (step == battle_F_Step_Player_Attack + 2) {
+			TiMerRun();
+			if (timer < battle_F_Player_Attack_Time_Walk) {
+				PosSetX(player_Obj, player_Anim_Pos_X.Evaluate(timer));
+				main.Camera_Refresh_PosX(timer);
+				main.Camera_Refresh_CameraSize(timer);
+			} else {
+				StepTO(battle_F_Step_Boss_Catch, 0);
+				PosSetX(player_Obj, player_Pos_X_Target);
+				main.Camera_Target_PosX();
+				main.Camera_Target_CameraSize();
+				Sound_Foot_Step_Disadbled();
+				Chart_Battle_F_Player_Standby();
+			}
+		}
+		// ---------- 掴まれて叩きつけられる ---------- //
+		else if (step == battle_F_Step_Boss_Catch) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Catch_Time_WaitTo_PutUp) {
+				StepNexT(battle_F_Boss_Catch_Time_WaitTo_PutUp);
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Catch);
+				player_Obj.SetActive(false);
+				sound.Play(sound.se_Action_Normal, ref sound.volume_Se_Action_Normal, sound_Se_Action_Normal_Volume_A);
+			}
+		} else if (step == battle_F_Step_Boss_Catch + 1) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Catch_Time_WaitTo_HitDown) {
+				StepNexT(battle_F_Boss_Catch_Time_WaitTo_HitDown);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
+
+				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Battle_Boss_Down_B,
+					PosX(boss_Obj) + PSS(battle_F_Boss_Catch_Effect_Pos_X_Offset), PosY(boss_Obj) + PSS(battle_F_Boss_Catch_Effect_Pos_Y_Offset));
+				main.Camera_Shake(main.camera_Shake_Distance_4, main.camera_Shake_Number_2, main.camera_Shake_Angle_2);
+				Color_Activate();
+				sound.Play(sound.se_Strong_Stamp_Player, ref sound.volume_Se_Strong_Stamp_Player, sound_Se_Strong_Stamp_Player_Volume);
+
+				// 流れる線を消す
+				effect_Horizontal_Anim_Alpha_1 = AnimationCurve.Linear(0, effect_Horizontal_Sprite[0].alpha, battle_F_Boss_Catch_Time_Effect_Horizontal_Alpha, 0);
+				effect_Horizontal_Anim_Alpha_2 = AnimationCurve.Linear(0, effect_Horizontal_Sprite[1].alpha, battle_F_Boss_Catch_Time_Effect_Horizontal_Alpha, 0);
+			}
+		} else if (step == battle_F_Step_Boss_Catch + 2) {
+			TiMerRun();
+			if (timer < battle_F_Boss_Catch_Time_Effect_Horizontal_Alpha) {
+				effect_Horizontal_Sprite[0].alpha = effect_Horizontal_Anim_Alpha_1.Evaluate(timer);
+				effect_Horizontal_Sprite[1].alpha = effect_Horizontal_Anim_Alpha_2.Evaluate(timer);
+			} else {
+				StepTO(battle_F_Step_Boss_Catch_Run, 0);
+				effect_Horizontal_Sprite[0].alpha = 0;
+				effect_Horizontal_Sprite[1].alpha = 0;
+				effect_Horizontal_Scroll_IsActive = false;
+			}
+		}
+		// ---------- 担いで走る ---------- //
+		else if (step == battle_F_Step_Boss_Catch_Run) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Catch_Run_Time_WaitTo_Run) {
+				StepNexT(battle_F_Boss_Catch_Run_Time_WaitTo_Run);
+
+				boss_SpriteName = boss_SpriteName_Battle_F_Boss_Catch_Run;
+				boss_Sprite_Step = 1;
+				boss_Sprite_Step_Max = boss_Sprite_Step_Max_Run;
+				boss_Sprite_Timer = 0;
+				boss_Sprite_Time = battle_F_Boss_Catch_Run_Time_Action_Interval;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				boss_Sprite_Is_Active = true;
+
+				main.Effect_Activate(main.effect_Number_Battle_Player_Jump, main.effect_State_Battle_Boss_Start_Run,
+					PosX(boss_Obj) + PSS(battle_F_Boss_Catch_Run_Effect_Pos_X_Offset), PosY(boss_Obj) + PSS(battle_F_Boss_Catch_Run_Effect_Pos_Y_Offset), 0, ScaleX(boss_Obj));
+				boss_Effect_Timer = 0;
+				boss_Effect_Is_Active = true;
+
+				effect_Horizontal_Scroll_IsActive = true;
+				effect_Horizontal_Anim_Alpha_1 = AnimationCurve.Linear(0, 0, battle_F_Boss_Catch_Run_Time_Effect_Horizontal_Alpha, effect_Horizontal_Alpha_1);
+				effect_Horizontal_Anim_Alpha_2 = AnimationCurve.Linear(0, 0, battle_F_Boss_Catch_Run_Time_Effect_Horizontal_Alpha, effect_Horizontal_Alpha_2);
+
+				sound.Fade_Activate(ref sound.isFade_Se_Strong_Catch_Player_Run, sound_Fade_In_Time, sound_Se_Strong_Catch_Player_Run_Volume * sound_Se_Strong_Catch_Player_Run_Volume_Start_Rate, sound_Se_Strong_Catch_Player_Run_Volume, ref sound.timer_Se_Strong_Catch_Player_Run, ref sound.time_Se_Strong_Catch_Player_Run, ref sound.anim_Se_Strong_Catch_Player_Run);
+				sound.Play(sound.se_Strong_Catch_Player_Run);
+				Sound_Foot_Step_Boss_Activate(sound_Se_Foot_Step_Boss_Volume_B);
+			}
+		} else if (step == battle_F_Step_Boss_Catch_Run + 1) {
+			TiMerRun();
+			effect_Horizontal_Sprite[0].alpha = effect_Horizontal_Anim_Alpha_1.Evaluate(timer);
+			effect_Horizontal_Sprite[1].alpha = effect_Horizontal_Anim_Alpha_2.Evaluate(timer);
+			if (timer >= battle_F_Boss_Catch_Run_Time_Run) {
+				StepTO(battle_F_Step_Boss_Throw, 0);
+				step_Second = 1;
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Throw);
+				Sound_Foot_Step_Disadbled();
+			}
+		}
+		// ---------- 投げ飛ばされる ---------- //
+		else if (step == battle_F_Step_Boss_Throw) {
+			TiMerRun();
+			if (timer >= battle_F_Boss_Throw_Time_Action_Interval) {
+				timer -= battle_F_Boss_Throw_Time_Action_Interval;
+				step_Second++;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, step_Second);
+				if (step_Second >= boss_Sprite_Step_Max_Walk) {
+					StepNexT(0);
+
+					player_Obj.SetActive(true);
+					PosSet(player_Obj, PosX(boss_Obj) + PSS(battle_F_Boss_Throw_Player_Pos_X_Offset), PosY(boss_Obj) + PSS(battle_F_Boss_Throw_Player_Pos_Y_Offset));
+					player_SpriteName = player_SpriteName_Battle_F_Player_Blow;
+					player_Sprite_Step = 1;
+					player_Sprite_Step_Max = player_Sprite_Step_Max_Standard;
+					player_Sprite_Timer = 0;
+					player_Sprite_Time = player_Sprite_Time_Standard;
+					SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+					player_Sprite_Is_Active = true;
+					shadow_Obj_Player_Battle_F.SetActive(false);
+
+					sound.Play(sound.se_Throw, ref sound.volume_Se_Throw, sound_Se_Throw_Volume);
+					sound.Fade_Activate(ref sound.isFade_Se_Strong_Catch_Player_Run, sound_Fade_Time, sound.volume_Se_Strong_Catch_Player_Run, 0, ref sound.timer_Se_Strong_Catch_Player_Run, ref sound.time_Se_Strong_Catch_Player_Run, ref sound.anim_Se_Strong_Catch_Player_Run);
+				}
+			}
+		} else if (step == battle_F_Step_Boss_Throw + 1) {
+			TiMerRun();
+			PosAddX(player_Obj, TiMe(PSS(battle_F_Boss_Throw_Player_Speed_X)));
+			if (timer >= battle_F_Boss_Throw_Time_End) {
+				StepNexT(battle_F_Boss_Throw_Time_End);
+			}
+		} else if (step == battle_F_Step_Boss_Throw + 2) {
+			PosAddX(player_Obj, TiMe(PSS(battle_F_Boss_Throw_Player_Speed_X)));
+			Chart_Battle_FadeOut(Gp.scene_Battle_G, fade_Alpha_Speed);
+		}
 	}
 
 	// ==================== チャートの部品 ==================== //
@@ -1196,6 +1923,151 @@ public partial class Battle : MyBehaviour
 
 		main.Camera_Refresh_Angle(Timer);
 		main.Camera_Refresh_CameraSize(Timer);
+	}
+
+	// ボスが左から走って来る（戦闘F・I）
+	private void Chart_Battle_Boss_Run_In (float Pos_X, float Pos_Y, float Obj_Sprite_Pos_Y) {
+		boss_Obj.SetActive(true);
+		ParentSet(boss_Obj, object_Obj);
+		PosSet(boss_Obj, PSS(Pos_X), PSS(Pos_Y));
+		PosSet(boss_Obj_Sprite, 0, PSS(Obj_Sprite_Pos_Y));
+		AngleSet(boss_Obj, 0);
+		ScaleSet(boss_Obj, battle_F_Object_Scale);
+		boss_Sprite.alpha = 1;
+		boss_Sprite_Is_RunFront = false;
+		Chart_Battle_Boss_Loop(boss_SpriteName_Battle_F_Boss_Run, boss_Sprite_Step_Max_Run, boss_Sprite_Time_Run);
+		Player_Depth(player_Depth_Front);
+
+		shadow_Obj_Boss.SetActive(true);
+		ParentSet(shadow_Obj_Boss, boss_Obj_Sprite);
+		ScaleSet(shadow_Obj_Boss, 1);
+		main.ShadowSet(shadow_Obj_Boss, ref shadow_Sprite_Boss, 0, -PSS(12), 198, 42);
+		shadow_Sprite_Boss.alpha = shadow_Alpha;
+
+		main.Effect_Activate(main.effect_Number_Battle_Player_Jump, main.effect_State_Battle_Boss_Start_Run,
+			PosX(boss_Obj) + PSS(boss_Effect_Start_Run_Pos_X), PosY(boss_Obj) + boss_Effect_Start_Run_Pos_Y, 0, ScaleX(boss_Obj));
+		boss_Effect_Timer = 0;
+		boss_Effect_Is_Active = true;
+
+		Sound_Foot_Step_Boss_Activate(sound_Se_Foot_Step_Boss_Volume_B);
+	}
+
+	// ボスを止めて、技の 1 コマ目にする
+	private void Chart_Battle_Boss_Stop (string SpriteName) {
+		boss_Sprite_Is_Active = false;
+		boss_Effect_Is_Active = false;
+		Sound_Foot_Step_Disadbled();
+
+		boss_SpriteName = SpriteName;
+		boss_Sprite_Step = 1;
+		SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+	}
+
+	// ボスのコマ送りを繰り返す
+	private void Chart_Battle_Boss_Loop (string SpriteName, int Step_Max, float Time) {
+		boss_SpriteName = SpriteName;
+		boss_Sprite_Step = 1;
+		boss_Sprite_Step_Max = Step_Max;
+		boss_Sprite_Timer = 0;
+		boss_Sprite_Time = Time;
+		SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+		boss_Sprite_Is_Active = true;
+	}
+
+	// プレイヤーを 1 コマで止める（戦闘F）
+	private void Chart_Battle_F_Player_Sprite (string SpriteName, int Step) {
+		player_Sprite_Is_Active = false;
+		player_SpriteName = SpriteName;
+		SpriteRefresh(ref player_Sprite, player_SpriteName, Step);
+	}
+
+	// 構えに戻る（戦闘F）
+	private void Chart_Battle_F_Player_Standby () {
+		player_SpriteName = player_SpriteName_Battle_F_Player_Standby;
+		player_Sprite_Step = 1;
+		player_Sprite_Step_Max = player_Sprite_Step_Max_Standard;
+		player_Sprite_Timer = 0;
+		player_Sprite_Time = player_Sprite_Time_Standard;
+		SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+		player_Sprite_Is_Active = true;
+	}
+
+	// 頭突きを受け止める（戦闘F）
+	private void Chart_Battle_F_Heading (float Effect_Pos_X_Offset, float Effect_Pos_Y_Offset, string SpriteName, int Step_Start, float Distance, float Time_Back) {
+		SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
+
+		Chart_Battle_F_Player_Sprite(SpriteName, Step_Start);
+		player_Pos_X_Standard = PosX(player_Obj);
+		player_Pos_Y_Standard = PosY(player_Obj);
+		player_Pos_X_Target = player_Pos_X_Standard + PSS(Distance);
+		player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, Time_Back, player_Pos_X_Target);
+
+		main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_B,
+			PosX(boss_Obj) + PSS(Effect_Pos_X_Offset), PosY(boss_Obj) + PSS(Effect_Pos_Y_Offset));
+		main.Camera_Shake(main.camera_Shake_Distance_2, main.camera_Shake_Number_1, main.camera_Shake_Angle_1);
+
+		sound.Play(sound.se_Block_Attack, ref sound.volume_Se_Block_Attack, sound_Se_Block_Attack_Volume);
+		sound.Play(sound.se_Hit_Strong_Head, ref sound.volume_Se_Hit_Strong_Head, sound_Se_Hit_Strong_Head_Volume_A);
+	}
+
+	// 受け止めたまま押し下がる（戦闘F）
+	private void Chart_Battle_F_Player_Back (string SpriteName, int Step_Start, int Step_End, float Time_Back, AnimationCurve Anim_Pos_Y) {
+		PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer), player_Pos_Y_Standard + PSS(Anim_Pos_Y.Evaluate(timer)));
+
+		int player_Sprite_Step_Back = Step_Start + (int)((Step_End - Step_Start + 1) * timer / Time_Back);
+		if (player_Sprite_Step_Back > Step_End) {
+			player_Sprite_Step_Back = Step_End;
+		}
+		SpriteRefresh(ref player_Sprite, SpriteName, player_Sprite_Step_Back);
+	}
+
+	// ボスが前へ出る（戦闘F）
+	private void Chart_Battle_F_Boss_Forward (float Time, float Pos_X_Target, float Camera_Pos_X_Target) {
+		boss_Pos_X_Standard = PosX(boss_Obj);
+		boss_Pos_X_Target = PSS(Pos_X_Target);
+		boss_Anim_Pos_X = AnimationCurve.Linear(0, boss_Pos_X_Standard, Time, boss_Pos_X_Target);
+		main.Camera_Animation_PosX(Time, PSS(Camera_Pos_X_Target));
+
+		Chart_Battle_Boss_Loop(boss_SpriteName_Battle_F_Boss_Run, boss_Sprite_Step_Max_Run, boss_Sprite_Time_Run);
+		sound.Play(sound.se_Strong_Foot_Step, ref sound.volume_Se_Strong_Foot_Step, sound_Se_Foot_Step_Boss_Volume_B);
+	}
+
+	// 連打の一撃（戦闘F。門の +1 で当て、+2 で戻し、+3 で構えて次の門へ）
+	private void Chart_Battle_F_Player_Attack (string SpriteName, float Effect_Pos_X_Offset, float Effect_Pos_Y_Offset, int Step_Next) {
+		TiMerRun();
+		if (timer >= battle_F_Player_Combo_Attack_Time_Action_Interval) {
+			if (step == Step_Next - 9) {
+				StepNexT(battle_F_Player_Combo_Attack_Time_Action_Interval);
+				timer_Second = 0;
+
+				player_SpriteName = SpriteName + 2 + "_";
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+
+				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_A,
+					PosX(player_Obj) + PSS(Effect_Pos_X_Offset), PosY(player_Obj) + PSS(Effect_Pos_Y_Offset));
+				main.Camera_Shake(main.camera_Shake_Distance_1, main.camera_Shake_Number_1, 0);
+
+				step_Fourth++;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, step_Fourth % 2 + 1);
+				Chart_Battle_Sound_Hit_Small();
+			} else if (step == Step_Next - 8) {
+				StepNexT(battle_F_Player_Combo_Attack_Time_Action_Interval);
+
+				player_SpriteName = SpriteName + 3 + "_";
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+			} else {
+				StepTO(Step_Next, 0);
+				Chart_Battle_F_Player_Standby();
+				Chart_Battle_F_Input_Advance();
+			}
+		}
+	}
+
+	// 技の間に先行入力があれば、次の門もそのまま開ける
+	private void Chart_Battle_F_Input_Advance () {
+		if (player_IsInputAdvance) {
+			Input_Began();
+		}
 	}
 
 	// 連打の当たりの音（A・B・C を順に）
