@@ -199,7 +199,8 @@ public partial class Main : MyBehaviour {
 	public int effect_State_Battle_Boss_Start_Run   = 25;
 	[NonSerialized]
 	public int effect_State_Battle_Boss_Run         = 26;
-	int        effect_State_Battle_Player_Blow_Hit  = 27;
+	[NonSerialized]
+	public int effect_State_Battle_Player_Blow_Hit  = 27;
 	int        effect_State_Cockpit_Blood_Screen    = 28;
 	[NonSerialized]
 	public int effect_State_Cockpit_Blood_Player_A  = 29;

@@ -4,6 +4,12 @@ using UnityEngine;
 // 各パートの終わりは白へフェードし、Gp.scene を次のパートにして Battle を読み直す（Main が Init_Battle_* を呼ぶ）。
 public partial class Battle : MyBehaviour
 {
+	// 花火 A~W の行き先と動き（花火を上げるときに並べる）
+	private float[] battle_I_Fireworks_Pos_X_Target;
+	private float[] battle_I_Fireworks_Pos_Y_Target;
+	private AnimationCurve[] battle_I_Fireworks_Anim_Pos_X;
+	private AnimationCurve[] battle_I_Fireworks_Anim_Pos_Y;
+
 	void Chart_Update () {
 
 		// ==================== 戦闘A ==================== //
@@ -1222,7 +1228,7 @@ public partial class Battle : MyBehaviour
 			if (timer >= battle_F_Boss_Punch_A_Time_WaitTo_Hit) {
 				StepNexT(battle_F_Boss_Punch_A_Time_WaitTo_Hit);
 				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_A, 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_A, 1);
 				sound.Play(sound.se_Strong_Punch_Miss, ref sound.volume_Se_Strong_Punch_Miss, sound_Se_Strong_Punch_Miss_Volume);
 			}
 		} else if (step == battle_F_Step_Boss_Punch_A + 1) {
@@ -1241,7 +1247,7 @@ public partial class Battle : MyBehaviour
 				step_Second = 0;
 				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
 
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_B, battle_F_Boss_Punch_B_Time_Player_Back_Step_Start);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_B, battle_F_Boss_Punch_B_Time_Player_Back_Step_Start);
 				player_Pos_X_Standard = PosX(player_Obj);
 				player_Pos_Y_Standard = PosY(player_Obj);
 				player_Pos_X_Target = player_Pos_X_Standard + PSS(battle_F_Boss_Punch_B_Player_Pos_X_Distance);
@@ -1253,7 +1259,7 @@ public partial class Battle : MyBehaviour
 			TiMerRun();
 			if (step_Second == 0 && timer >= battle_F_Boss_Punch_B_Time_End) {
 				step_Second = 1;
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_B, battle_F_Boss_Punch_B_Time_Player_Back_Step);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Dodge_B, battle_F_Boss_Punch_B_Time_Player_Back_Step);
 				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Jump_Prepare);
 			}
 			if (timer < battle_F_Boss_Punch_B_Time_Player_Back) {
@@ -1285,7 +1291,7 @@ public partial class Battle : MyBehaviour
 			if (step_Second == 0 && timer >= battle_F_Boss_Jump_Punch_Player_Jump_Time) {
 				step_Second = 1;
 				timer_Second = 0;
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Backflip, 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Backflip, 1);
 				player_Pos_X_Standard = PosX(player_Obj);
 				player_Pos_Y_Standard = PosY(player_Obj);
 				player_Pos_X_Target = player_Pos_X_Standard + PSS(battle_F_Boss_Jump_Punch_Player_Pos_X_Distance);
@@ -1357,7 +1363,7 @@ public partial class Battle : MyBehaviour
 				main.Camera_Target_CameraSize();
 				Sound_Foot_Step_Disadbled();
 				Chart_Battle_F_Player_Standby();
-				Chart_Battle_F_Input_Advance();
+				Chart_Battle_Input_Advance();
 			}
 		}
 		// ---------- 連打（各門 +1~+3 が一撃。タップが途切れると Chart_Battle_F_Boss_Recovery でパンチAへ戻る） ---------- //
@@ -1399,7 +1405,7 @@ public partial class Battle : MyBehaviour
 			TiMerRun();
 			if (timer >= battle_F_Player_Punch_F_Time_WaitTo_Hit) {
 				StepNexT(battle_F_Player_Punch_F_Time_WaitTo_Hit);
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Punch_F + 2 + "_", 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Punch_F + 2 + "_", 1);
 
 				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Hit_Large,
 					PosX(player_Obj) + PSS(battle_F_Player_Punch_F_Effect_Pos_X_Offset), PosY(player_Obj) + PSS(battle_F_Player_Punch_F_Effect_Pos_Y_Offset));
@@ -1420,7 +1426,7 @@ public partial class Battle : MyBehaviour
 			if (timer >= battle_F_Player_Hand_Pain_Time_WaitTo_Action) {
 				StepNexT(battle_F_Player_Hand_Pain_Time_WaitTo_Action);
 				step_Second = 0;
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Hand_Pain, 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Hand_Pain, 1);
 				sound.Play(sound.se_Palm, ref sound.volume_Se_Palm, sound_Se_Palm_Volume);
 			}
 		} else if (step == battle_F_Step_Player_Hand_Pain + 1) {
@@ -1497,7 +1503,7 @@ public partial class Battle : MyBehaviour
 			} else {
 				StepTO(battle_F_Step_Boss_Punch_D, 0);
 				PosSetX(player_Obj, player_Pos_X_Target);
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Punch_G + 2 + "_", 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Punch_G + 2 + "_", 1);
 
 				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_A,
 					PosX(player_Obj) + PSS(battle_F_Player_Punch_G_Effect_Pos_X_Offset), PosY(player_Obj) + PSS(battle_F_Player_Punch_G_Effect_Pos_Y_Offset));
@@ -1521,7 +1527,7 @@ public partial class Battle : MyBehaviour
 				StepNexT(battle_F_Boss_Punch_D_Time_WaitTo_Hit);
 				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
 
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_A, 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_A, 1);
 				player_Pos_X_Standard = PosX(player_Obj);
 				player_Pos_X_Target = player_Pos_X_Standard + PSS(battle_F_Boss_Punch_D_Player_Pos_X_Distance);
 				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_F_Boss_Punch_D_Time_Player_Back, player_Pos_X_Target);
@@ -1577,7 +1583,7 @@ public partial class Battle : MyBehaviour
 			} else {
 				StepNexT(battle_F_Player_Jump_Kick_Time_Jump);
 				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Target);
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Jump_Kick + 2 + "_", 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Jump_Kick + 2 + "_", 1);
 
 				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_A,
 					PosX(player_Obj) + PSS(battle_F_Player_Jump_Kick_Effect_Pos_X_Offset), PosY(player_Obj) + PSS(battle_F_Player_Jump_Kick_Effect_Pos_Y_Offset));
@@ -1590,7 +1596,7 @@ public partial class Battle : MyBehaviour
 			TiMerRun();
 			if (timer >= battle_F_Player_Jump_Kick_Time_Action_Interval) {
 				StepNexT(battle_F_Player_Jump_Kick_Time_Action_Interval);
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Jump_Kick + 3 + "_", 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Jump_Kick + 3 + "_", 1);
 				player_Pos_X_Standard = PosX(player_Obj);
 				player_Pos_Y_Standard = PosY(player_Obj);
 				player_Pos_X_Target = PSS(battle_F_Player_Jump_Kick_Player_Pos_X_Target_B);
@@ -1624,7 +1630,7 @@ public partial class Battle : MyBehaviour
 			if (timer >= battle_F_Boss_Heading_C_Time_WaitTo_Catch_B) {
 				StepNexT(battle_F_Boss_Heading_C_Time_WaitTo_Catch_B);
 				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Catch, 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Catch, 1);
 			}
 		} else if (step == battle_F_Step_Boss_Heading_C + 2) {
 			TiMerRun();
@@ -1638,7 +1644,7 @@ public partial class Battle : MyBehaviour
 				Color_Activate();
 				sound.Play(sound.se_Hit_Strong_Head, ref sound.volume_Se_Hit_Strong_Head, sound_Se_Hit_Strong_Head_Volume_B);
 
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_B, 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_B, 1);
 				player_Pos_X_Standard = PosX(player_Obj);
 				player_Pos_Y_Standard = PosY(player_Obj);
 				player_Pos_X_Target = PSS(battle_F_Boss_Heading_C_Player_Pos_X_Target);
@@ -1661,7 +1667,7 @@ public partial class Battle : MyBehaviour
 				main.Camera_Target_PosX();
 				main.Camera_Target_CameraSize();
 
-				Chart_Battle_F_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_C, 1);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_F_Player_Damage_C, 1);
 				sound.Play(sound.se_Down_Floor, ref sound.volume_Se_Down_Floor, sound_Se_Down_Floor_Volume_A);
 				Chart_Battle_Boss_Loop(boss_SpriteName_Battle_F_Boss_Stand_B, boss_Sprite_Step_Max_Walk, boss_Sprite_Time_Action_Interval);
 			}
@@ -1836,6 +1842,714 @@ public partial class Battle : MyBehaviour
 			PosAddX(player_Obj, TiMe(PSS(battle_F_Boss_Throw_Player_Speed_X)));
 			Chart_Battle_FadeOut(Gp.scene_Battle_G, fade_Alpha_Speed);
 		}
+
+		// ==================== 戦闘G ==================== //
+
+		// ---------- 開始 - フェードイン ---------- //
+		else if (step == battle_G_Step_StartUp) {
+			TiMerRun();
+			if (timer >= battle_G_StartUp_Time_WaitTo_FadeIn) {
+				StepTO(battle_G_Step_FadeIn, 0);
+				AngleSet(main.camera_Obj_Object_pivot, battle_G_StartUp_Camera_Angle_Start);
+			}
+		} else if (step == battle_G_Step_FadeIn) {
+			float fade_Alpha = screen_Color_Sprite.alpha - TiMe(fade_Alpha_Speed);
+			if (fade_Alpha <= 0) {
+				StepTO(battle_G_Step_Blow, 0);
+				screen_Color_Sprite.alpha = 0;
+
+				// 回りながら飛んで来る（Player_Update が大きさとカメラの角度を動かす）
+				main.Camera_Animation_Angle(battle_G_Player_Appear_Time, battle_G_StartUp_Camera_Angle_Start, battle_G_StartUp_Camera_Angle_End);
+				battle_G_Player_Appear_Timer = 0;
+				player_Is_Battle_G_Appear = true;
+
+				// 雨
+				main.Rain_Init(main.scene_Obj_Battle_Front, battle_G_Rain_Scale, rain_Alpha, 2);
+				main.rain_IsActive = true;
+				main.Raindrop_Init(main.scene_Obj_Battle_Front, raindrop_Time_Interval, raindrop_Pos_X_Margin, battle_G_Raindrop_Pos_Y_Min, battle_G_Raindrop_Pos_Y_Max, battle_G_Raindrop_Scale, raindrop_Alpha_1, raindrop_Alpha_2);
+				main.raindrop_IsActive = true;
+				sound.Fade_Activate(ref sound.isFade_Bgs_Rain, sound_Fade_In_Time, 0, sound_Bgs_Rain_Volume, ref sound.timer_Bgs_Rain, ref sound.time_Bgs_Rain, ref sound.anim_Bgs_Rain);
+				sound.PlayBgs(sound.bgs_Rain, true);
+
+				sound.Play(sound.se_Jet_Start_B, ref sound.volume_Se_Jet_Start_B, sound_Se_Jet_Start_B_Volume);
+				sound.Fade_Activate(ref sound.isFade_Se_Jet_Through, sound_Fade_Time, 0, sound_Se_Jet_Through_Volume, ref sound.timer_Se_Jet_Through, ref sound.time_Se_Jet_Through, ref sound.anim_Se_Jet_Through);
+				sound.Play(sound.se_Jet_Through);
+			} else {
+				screen_Color_Sprite.alpha = fade_Alpha;
+			}
+		}
+		// ---------- 吹き飛ばされて甲板へ（タップで待ちを飛ばす） ---------- //
+		else if (step == battle_G_Step_Blow) {
+			TiMerRun();
+			if (timer >= battle_G_Blow_Time_WaitTo_Blow && !player_Is_Battle_G_Appear) {
+				StepNexT(battle_G_Blow_Time_WaitTo_Blow);
+
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Scale_Standard = ScaleX(player_Obj);
+				player_Pos_Y_Target = PSS(battle_G_Blow_Player_Pos_Y_Target);
+				player_Scale_Target = battle_G_Blow_Player_Scale_Target;
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_G_Blow_Time_Blow, player_Pos_Y_Target);
+				player_Anim_Scale = AnimationCurve.Linear(0, player_Scale_Standard, battle_G_Blow_Time_Blow, player_Scale_Target);
+
+				sound.Play(sound.se_Jet_End, ref sound.volume_Se_Jet_End, sound_Se_Jet_End_Volume);
+				sound.Fade_Activate(ref sound.isFade_Se_Jet_Through, battle_G_Blow_Time_Blow, sound.volume_Se_Jet_Through, 0, ref sound.timer_Se_Jet_Through, ref sound.time_Se_Jet_Through, ref sound.anim_Se_Jet_Through);
+			}
+		} else if (step == battle_G_Step_Blow + 1) {
+			TiMerRun();
+			if (timer < battle_G_Blow_Time_Blow) {
+				PosSetY(player_Obj, player_Anim_Pos_Y.Evaluate(timer));
+				ScaleSet(player_Obj, player_Anim_Scale.Evaluate(timer));
+			} else {
+				StepTO(battle_G_Step_Down, 0);
+				PosSetY(player_Obj, player_Pos_Y_Target);
+				ScaleSet(player_Obj, player_Scale_Target);
+				Chart_Battle_Player_Sprite(player_SpriteName_Battle_G_Down, 1);
+			}
+		} else if (step == battle_G_Step_Down) {
+			TiMerRun();
+			if (timer >= battle_G_Down_Time_Stun) {
+				StepNexT(battle_G_Down_Time_Stun);
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Pos_Y_Target = PSS(battle_G_Down_Player_Pos_Y_Target);
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_G_Down_Time_Down, player_Pos_Y_Target);
+			}
+		} else if (step == battle_G_Step_Down + 1) {
+			TiMerRun();
+			if (timer < battle_G_Down_Time_Down) {
+				PosSetY(player_Obj, player_Anim_Pos_Y.Evaluate(timer));
+			} else {
+				StepTO(battle_G_Step_Standby, 0);
+				PosSetY(player_Obj, player_Pos_Y_Target);
+				SpriteRefresh(ref player_Sprite, player_SpriteName_Battle_G_Down, 2);
+
+				shadow_Obj_Player_Common.SetActive(true);
+				ParentSet(shadow_Obj_Player_Common, player_Obj_Sprite);
+				ScaleSet(shadow_Obj_Player_Common, 1);
+				main.ShadowSet(shadow_Obj_Player_Common, ref shadow_Sprite_Player_Common, PSS(battle_G_Down_Shadow_Pos_X), PSS(battle_G_Down_Shadow_Pos_Y), battle_G_Down_Shadow_Width, battle_G_Down_Shadow_Height);
+				shadow_Sprite_Player_Common.alpha = shadow_Alpha;
+
+				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Battle_Boss_Down_A, PosX(player_Obj), PosY(player_Obj));
+				main.Camera_Shake(main.camera_Shake_Distance_3, main.camera_Shake_Number_2, main.camera_Shake_Angle_1);
+				sound.Play(sound.se_Down_Floor, ref sound.volume_Se_Down_Floor, sound_Se_Down_Floor_Volume_B);
+
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 起き上がって、閃く（タップで電球を早く消す） ---------- //
+		else if (step == battle_G_Step_Standby + 1) {
+			TiMerRun();
+			if (timer >= battle_G_Standby_Time_WaitTo_Light_Bulb) {
+				StepNexT(battle_G_Standby_Time_WaitTo_Light_Bulb);
+
+				player_SpriteName = player_SpriteName_Battle_G_Standby;
+				player_Sprite_Step = 1;
+				player_Sprite_Step_Max = player_Sprite_Step_Max_Standard;
+				player_Sprite_Timer = 0;
+				player_Sprite_Time = player_Sprite_Time_Standard;
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+				player_Sprite_Is_Active = true;
+
+				light_Bulb_Obj.SetActive(true);
+				PosSet(light_Bulb_Obj, PosX(player_Obj), PSS(battle_G_Standby_Light_Bulb_Pos_Y_Start));
+				ScaleSet(light_Bulb_Obj, battle_G_Standby_Light_Bulb_Scale_Start);
+				SpriteRefresh(ref light_Bulb_Sprite, light_Bulb_SpriteName, 1);
+				light_Bulb_Sprite.alpha = battle_G_Standby_Light_Bulb_Alpha_Start;
+				light_Bulb_Anim_Pos_Y = AnimationCurve.Linear(0, PosY(light_Bulb_Obj), battle_G_Standby_Time_Light_Bulb_Appear, PSS(battle_G_Standby_Light_Bulb_Pos_Y_Target));
+				light_Bulb_Anim_Scale = AnimationCurve.Linear(0, battle_G_Standby_Light_Bulb_Scale_Start, battle_G_Standby_Time_Light_Bulb_Appear, 1);
+				light_Bulb_Anim_Alpha = AnimationCurve.Linear(0, battle_G_Standby_Light_Bulb_Alpha_Start, battle_G_Standby_Time_Light_Bulb_Appear, 1);
+			}
+		} else if (step == battle_G_Step_Standby + 2) {
+			TiMerRun();
+			if (timer < battle_G_Standby_Time_Light_Bulb_Appear) {
+				PosSetY(light_Bulb_Obj, light_Bulb_Anim_Pos_Y.Evaluate(timer));
+				ScaleSet(light_Bulb_Obj, light_Bulb_Anim_Scale.Evaluate(timer));
+				light_Bulb_Sprite.alpha = light_Bulb_Anim_Alpha.Evaluate(timer);
+			} else {
+				StepNexT(battle_G_Standby_Time_Light_Bulb_Appear);
+				step_Second = 0;
+				PosSetY(light_Bulb_Obj, PSS(battle_G_Standby_Light_Bulb_Pos_Y_Target));
+				ScaleSet(light_Bulb_Obj, 1);
+				light_Bulb_Sprite.alpha = 1;
+
+				sound.Play(sound.se_Light_Bulb, ref sound.volume_Se_Light_Bulb, sound_Se_Light_Bulb_Volume);
+			}
+		} else if (step == battle_G_Step_Standby + 3) {
+			TiMerRun();
+			if (timer >= battle_G_Standby_Time_Light_Bulb_Interval) {
+				timer -= battle_G_Standby_Time_Light_Bulb_Interval;
+				step_Second++;
+				SpriteRefresh(ref light_Bulb_Sprite, light_Bulb_SpriteName, step_Second % 2 + 1);
+				if (step_Second >= battle_G_Standby_Light_Bulb_Flash_Number * 2) {
+					StepTO(battle_G_Step_Standby + 5, 0);
+				}
+			}
+		} else if (step == battle_G_Step_Standby + 5) {
+			TiMerRun();
+			if (timer >= battle_G_Standby_Time_Light_Bulb_Stay) {
+				StepNexT(battle_G_Standby_Time_Light_Bulb_Stay);
+				light_Bulb_Anim_Alpha = AnimationCurve.Linear(0, light_Bulb_Sprite.alpha, battle_G_Standby_Time_Light_Bulb_Disappear, 0);
+			}
+		} else if (step == battle_G_Step_Standby + 6) {
+			TiMerRun();
+			if (timer < battle_G_Standby_Time_Light_Bulb_Disappear) {
+				light_Bulb_Sprite.alpha = light_Bulb_Anim_Alpha.Evaluate(timer);
+			} else {
+				StepNexT(battle_G_Standby_Time_Light_Bulb_Disappear);
+				Light_Bulb_Disadbled();
+			}
+		} else if (step == battle_G_Step_Standby + 7) {
+			TiMerRun();
+			if (timer >= battle_G_Standby_Time_WaitTo_End) {
+				StepNexT(battle_G_Standby_Time_WaitTo_End);
+				main.Camera_Animation_CameraSize(battle_G_Standby_Time_End, battle_G_Standby_Camera_Size_Target);
+				screen_Color_Anim_Alpha = AnimationCurve.Linear(battle_G_Standby_Screen_Color_Alpha_Start_Time + battle_G_Standby_Screen_Color_Alpha_Start_Time_Offset, 0, battle_G_Standby_Time_End, 1);
+			}
+		} else if (step == battle_G_Step_Standby + 8) {
+			TiMerRun();
+			if (timer < battle_G_Standby_Time_End) {
+				main.Camera_Refresh_CameraSize(timer);
+				screen_Color_Sprite.alpha = screen_Color_Anim_Alpha.Evaluate(timer);
+			} else {
+				StepNexT(0);
+				screen_Color_Sprite.alpha = 1;
+				Battle_Scene_Load(Gp.scene_Battle_H, "Battle");
+			}
+		}
+
+		// ==================== 戦闘H ==================== //
+
+		// ---------- 開始 - フェードイン ---------- //
+		else if (step == battle_H_Step_StartUp) {
+			TiMerRun();
+			if (timer >= battle_H_StartUp_Time_WaitTo_FadeIn) {
+				StepTO(battle_H_Step_FadeIn, 0);
+			}
+		} else if (step == battle_H_Step_FadeIn) {
+			float fade_Alpha = screen_Color_Sprite.alpha - TiMe(fade_Alpha_Speed);
+			if (fade_Alpha <= 0) {
+				StepTO(battle_H_Step_Search, 0);
+				screen_Color_Sprite.alpha = 0;
+
+				// ボスが手前へ走って来る（Boss_Update が大きくする）
+				boss_Sprite.depth = battle_H_Boss_Depth;
+				battle_H_Boss_Appear_Timer = 0;
+				boss_Is_Battle_H_Appear = true;
+				boss_Effect_Timer = 0;
+				boss_Effect_Is_Active = true;
+
+				Sound_Foot_Step_Boss_Activate(sound_Se_Foot_Step_Boss_Volume_A);
+			} else {
+				screen_Color_Sprite.alpha = fade_Alpha;
+			}
+		}
+		// ---------- 見失って探す ---------- //
+		else if (step == battle_H_Step_Search) {
+			TiMerRun();
+			if (timer >= battle_H_Search_Time_WaitTo_Search && !boss_Is_Battle_H_Appear) {
+				StepTO(battle_H_Step_Search_A, 0);
+
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Stand_C);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 0);
+				boss_Sprite_Is_RunFront = false;
+				PosSetX(boss_Obj_Sprite, 0);
+
+				battle_H_Camera_Is_Active = false;
+				PosSetY(main.camera_Obj_Object, 0);
+				main.Camera_Animation(battle_H_Search_Time_Search, PSS(battle_H_Search_A_Camera_Pos_X), PSS(battle_H_Search_A_Camera_Pos_Y), battle_H_Search_A_Camera_CameraSize);
+
+				sound.Play(sound.se_Action_Small, ref sound.volume_Se_Action_Small, sound_Se_Action_Small_Volume);
+			}
+		} else if (step == battle_H_Step_Search_A) {
+			TiMerRun();
+			if (timer < battle_H_Search_Time_Search) {
+				main.Camera_Refresh(timer);
+			} else {
+				StepTO(battle_H_Step_Search_B, 0);
+				main.Camera_Target();
+			}
+		} else if (step == battle_H_Step_Search_B) {
+			TiMerRun();
+			if (timer >= battle_H_Search_B_Time_WaitTo_Search) {
+				StepNexT(battle_H_Search_B_Time_WaitTo_Search);
+				main.Camera_Animation(battle_H_Search_B_Time_A_To_B, PSS(battle_H_Search_B_Camera_Pos_X), PSS(battle_H_Search_B_Camera_Pos_Y), battle_H_Search_B_Camera_CameraSize);
+				sound.Play(sound.se_Action_Small, ref sound.volume_Se_Action_Small, sound_Se_Action_Small_Volume);
+			}
+		} else if (step == battle_H_Step_Search_B + 1) {
+			TiMerRun();
+			if (timer < battle_H_Search_B_Time_A_To_B) {
+				main.Camera_Refresh(timer);
+			} else {
+				StepTO(battle_H_Step_Search_C, 0);
+				main.Camera_Target();
+			}
+		} else if (step == battle_H_Step_Search_C) {
+			TiMerRun();
+			if (timer >= battle_H_Search_C_Time_WaitTo_Search) {
+				StepNexT(battle_H_Search_C_Time_WaitTo_Search);
+				main.Camera_Animation(battle_H_Search_Time_Search, PSS(battle_H_Search_C_Camera_Pos_X), PSS(battle_H_Search_C_Camera_Pos_Y), battle_H_Search_C_Camera_CameraSize);
+
+				// 股間に居た
+				boss_Penis_Obj.SetActive(true);
+				PosSet(boss_Penis_Obj, PSS(battle_H_Boss_Penis_Obj_Pos_X), PSS(battle_H_Boss_Penis_Obj_Pos_Y));
+				AngleSet(boss_Penis_Obj, 0);
+				boss_Penis_Sprite.width = battle_H_Boss_Penis_Sprite_Width;
+				boss_Penis_Sprite.height = battle_H_Boss_Penis_Sprite_Height;
+				PosSet(boss_Penis_Obj_Sprite, PSS(battle_H_Boss_Penis_Sprite_Pos_X), PSS(battle_H_Boss_Penis_Sprite_Pos_Y));
+				ScaleSet(boss_Penis_Obj_Sprite, battle_H_Boss_Penis_Sprite_Scale);
+				battle_H_boss_Penis_Timer = 0;
+				boss_Is_Battle_H_Penis = true;
+
+				sound.Play(sound.se_Action_Small, ref sound.volume_Se_Action_Small, sound_Se_Action_Small_Volume);
+			}
+		} else if (step == battle_H_Step_Search_C + 1) {
+			TiMerRun();
+			Chart_Battle_H_Penis_Update();
+			if (timer < battle_H_Search_Time_Search) {
+				main.Camera_Refresh(timer);
+			} else {
+				StepTO(battle_H_Step_End, 0);
+				step_Second = 0;
+				main.Camera_Target();
+				screen_Color_Anim_Alpha = AnimationCurve.Linear(battle_H_End_Screen_Color_Alpha_Start_Time, 0, battle_H_End_Time_WaitTo_End + battle_H_End_Time_End, 1);
+			}
+		}
+		// ---------- 寄って、白く ---------- //
+		else if (step == battle_H_Step_End) {
+			TiMerRun();
+			Chart_Battle_H_Penis_Update();
+			if (step_Second == 0) {
+				if (timer >= battle_H_End_Time_WaitTo_End) {
+					step_Second = 1;
+					main.Camera_Animation_CameraSize(battle_H_End_Time_End, battle_H_End_Camera_CameraSize);
+				}
+			} else {
+				main.Camera_Refresh_CameraSize(timer - battle_H_End_Time_WaitTo_End);
+			}
+			screen_Color_Sprite.alpha = screen_Color_Anim_Alpha.Evaluate(timer);
+			if (timer >= battle_H_End_Time_WaitTo_End + battle_H_End_Time_End) {
+				StepNexT(0);
+				screen_Color_Sprite.alpha = 1;
+				Battle_Scene_Load(Gp.scene_Battle_I, "Battle");
+			}
+		}
+
+		// ==================== 戦闘I ==================== //
+
+		// ---------- 開始 - フェードイン ---------- //
+		else if (step == battle_I_Step_StartUp) {
+			TiMerRun();
+			if (timer >= battle_I_StartUp_Time_WaitTo_FadeIn) {
+				StepTO(battle_I_Step_FadeIn, 0);
+			}
+		} else if (step == battle_I_Step_FadeIn) {
+			float fade_Alpha = screen_Color_Sprite.alpha - TiMe(fade_Alpha_Speed);
+			if (fade_Alpha <= 0) {
+				StepTO(battle_I_Step_Boss_Appear, 0);
+				screen_Color_Sprite.alpha = 0;
+
+				Chart_Battle_Boss_Run_In(battle_I_Boss_Pos_X_Start, battle_I_Boss_Pos_Y_Start, battle_I_Boss_Obj_Sprite_Pos_Y);
+			} else {
+				screen_Color_Sprite.alpha = fade_Alpha;
+			}
+		}
+		// ---------- ボス登場 ---------- //
+		else if (step == battle_I_Step_Boss_Appear) {
+			float boss_Pos_X = PosX(boss_Obj) + TiMe(PSS(boss_Run_Speed));
+			if (boss_Pos_X >= PSS(battle_I_Boss_Pos_X_Target)) {
+				StepTO(battle_I_Step_Boss_Charge, 0);
+				PosSetX(boss_Obj, PSS(battle_I_Boss_Pos_X_Target));
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_I_Boss_Charge);
+				Chart_Battle_Boss_Loop(boss_SpriteName_Battle_I_Boss_Charge, boss_Sprite_Step_Max_Walk, boss_Sprite_Time_Action_Interval);
+
+				// 股間を突き出す
+				boss_Penis_Obj.SetActive(true);
+				PosSet(boss_Penis_Obj, PSS(battle_I_Boss_Charge_Penis_Obj_Pos_X), PSS(battle_I_Boss_Charge_Penis_Obj_Pos_Y));
+				AngleSet(boss_Penis_Obj, battle_I_Boss_Charge_Penis_Obj_Angle);
+				boss_Penis_Sprite.width = battle_I_Boss_Charge_Penis_Sprite_Width;
+				boss_Penis_Sprite.height = battle_I_Boss_Charge_Penis_Sprite_Height;
+				PosSet(boss_Penis_Obj_Sprite, PSS(battle_I_Boss_Charge_Penis_Sprite_Pos_X), PSS(battle_I_Boss_Charge_Penis_Sprite_Pos_Y));
+				ScaleSet(boss_Penis_Obj_Sprite, battle_I_Boss_Charge_Penis_Sprite_Scale);
+
+				sound.Play(sound.se_Strong_Roar, ref sound.volume_Se_Strong_Roar, sound_Se_Strong_Roar_Volume);
+			} else {
+				PosSetX(boss_Obj, boss_Pos_X);
+			}
+		} else if (step == battle_I_Step_Boss_Charge) {
+			TiMerRun();
+			if (timer >= battle_I_boss_Penis_Time) {
+				StepTO(battle_I_Step_Player_Catch, 0);
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 掴む ---------- //
+		else if (step == battle_I_Step_Player_Catch + 1) {
+			TiMerRun();
+			if (timer >= battle_I_Player_Catch_Time_WaitTo_Catch) {
+				StepNexT(battle_I_Player_Catch_Time_WaitTo_Catch);
+
+				player_Step = 2;
+				player_SpriteName = player_SpriteName_Battle_I_Catch + player_Step + "_";
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+				PosSetX(player_Obj, PSS(battle_I_Player_Catch_Player_Pos_X_Target));
+
+				PosSet(boss_Penis_Obj, PSS(battle_I_Player_Catch_Boss_Penis_Obj_Pos_X), PSS(battle_I_Player_Catch_Boss_Penis_Obj_Pos_Y));
+				AngleSet(boss_Penis_Obj, 0);
+				boss_Penis_Sprite.width = battle_I_Player_Catch_Boss_Penis_Sprite_Width;
+				boss_Penis_Sprite.height = battle_I_Player_Catch_Boss_Penis_Sprite_Height;
+				PosSet(boss_Penis_Obj_Sprite, PSS(battle_I_Player_Catch_Boss_Penis_Sprite_Pos_X), PSS(battle_I_Player_Catch_Boss_Penis_Sprite_Pos_Y));
+				ScaleSetXY(boss_Penis_Obj_Sprite, battle_I_Player_Catch_Boss_Penis_Sprite_Scale_X, battle_I_Player_Catch_Boss_Penis_Sprite_Scale_Y);
+
+				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_I_Boss_Damage_A);
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, 0);
+
+				PosSetX(main.camera_Obj_Object_pivot, PSS(battle_I_Player_Catch_Camera_Pos_X));
+				main.camera_Object.orthographicSize = battle_I_Player_Catch_Camera_CameraSize_A;
+				main.Camera_Shake(main.camera_Shake_Distance_2, main.camera_Shake_Number_1, 0);
+
+				sound.Play(sound.se_Strong_Catch_Penis, ref sound.volume_Se_Strong_Catch_Penis, sound_Se_Strong_Catch_Penis_Volume);
+			}
+		} else if (step == battle_I_Step_Player_Catch + 2) {
+			TiMerRun();
+			if (timer >= battle_I_Player_Catch_Time_WaitTo_ReCatch) {
+				StepTO(battle_I_Step_Player_Pull, 0);
+				step_Second = 0;
+
+				player_Step = 3;
+				player_SpriteName = player_SpriteName_Battle_I_Catch + player_Step + "_";
+				SpriteRefresh(ref player_Sprite, player_SpriteName, player_Sprite_Step);
+				main.camera_Object.orthographicSize = battle_I_Player_Catch_Camera_CameraSize_B;
+
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 引っ張る（Pull_Number 回。引く間のタップは先行入力） ---------- //
+		else if (step == battle_I_Step_Player_Pull + 1) {
+			TiMerRun();
+
+			timer_Fourth += Time.deltaTime;
+			if (timer_Fourth >= boss_Sprite_Time_Action_Interval) {
+				timer_Fourth -= boss_Sprite_Time_Action_Interval;
+				step_Fourth++;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, step_Fourth % 2 + 1);
+			}
+
+			if (timer < battle_I_Player_Pull_Time_Pull) {
+				PosSetX(player_Obj, player_Anim_Pos_X.Evaluate(timer));
+				main.Camera_Refresh_PosX(timer);
+				main.Camera_Refresh_CameraSize(timer);
+				Chart_Battle_I_Penis_Stretch();
+			} else {
+				PosSetX(player_Obj, player_Pos_X_Target);
+				main.Camera_Target_PosX();
+				main.Camera_Target_CameraSize();
+				Chart_Battle_I_Penis_Stretch();
+
+				if (step_Second >= battle_I_Player_Pull_Pull_Number) {
+					StepTO(battle_I_Step_Player_Rotate, 0);
+					main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+				} else {
+					StepTO(battle_I_Step_Player_Pull, 0);
+				}
+				Chart_Battle_Input_Advance();
+			}
+		}
+		// ---------- 振り回す（タップごとに速く。Rotate_Step_Max 回で投げの門へ、門でも回り続ける） ---------- //
+		else if (step == battle_I_Step_Player_Rotate + 1 || step == battle_I_Step_Throw) {
+			if (step_Third == 1) {
+				timer_Third += Time.deltaTime;
+				if (timer_Third < battle_I_Player_Rotate_Time_Accelerate) {
+					battle_I_Player_Rotate_Time_Rate = battle_I_Player_Rotate_Anim_Time_Rate.Evaluate(timer_Third);
+				} else {
+					battle_I_Player_Rotate_Time_Rate = battle_I_Player_Rotate_Anim_Time_Rate.Evaluate(battle_I_Player_Rotate_Time_Accelerate);
+					step_Third = 0;
+				}
+			}
+
+			timer += Time.deltaTime * battle_I_Player_Rotate_Time_Rate;
+			if (timer >= battle_I_Player_Rotate_Time) {
+				timer -= battle_I_Player_Rotate_Time;
+				step_Fourth++;
+				main.Camera_Shake(main.camera_Shake_Distance_1, main.camera_Shake_Number_1, 0);
+				sound.Play(sound.se_Strong_Rotate, ref sound.volume_Se_Strong_Rotate, sound_Se_Strong_Rotate_Volume);
+			}
+			Chart_Battle_I_Rotate_Refresh();
+
+			if (step != battle_I_Step_Throw && step_Second >= battle_I_Player_Rotate_Step_Max && step_Third == 0) {
+				step = battle_I_Step_Throw;
+				main.Action_Activate(0, main.action_Time_Flash_Fast, true, 0, 0);
+			}
+		}
+		// ---------- 投げる ---------- //
+		else if (step == battle_I_Step_Throw + 1) {
+			TiMerRun();
+			Chart_Battle_I_Penis_Update();
+			if (timer < battle_I_Throw_Time_Start) {
+				PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer), player_Anim_Pos_Y.Evaluate(timer));
+				PosSet(boss_Obj, boss_Anim_Pos_X.Evaluate(timer), boss_Anim_Pos_Y.Evaluate(timer));
+				ScaleSet(boss_Obj, boss_Anim_Scale.Evaluate(timer));
+				PosSetY(bg_Ground_Obj, bg_Ground_Anim_Pos_Y.Evaluate(timer));
+				main.Camera_Refresh_PosY(timer);
+				screen_Effect_Blast_Sprite.alpha = screen_Effect_Blast_Anim_Alpha.Evaluate(timer);
+				effect_Horizontal_Sprite[0].alpha = effect_Horizontal_Anim_Alpha_1.Evaluate(timer);
+				effect_Horizontal_Sprite[1].alpha = effect_Horizontal_Anim_Alpha_2.Evaluate(timer);
+				for (int i = 0; i < effect_Depth_Obj.Length; i++) {
+					effect_Depth_Sprite_1[i].alpha = effect_Depth_Anim_Alpha_1.Evaluate(timer);
+					effect_Depth_Sprite_2[i].alpha = effect_Depth_Anim_Alpha_2.Evaluate(timer);
+				}
+				bg_Shadow_Sprite.alpha = bg_Shadow_Anim_Alpha.Evaluate(timer);
+			} else {
+				StepTO(battle_I_Step_Blow, 0);
+				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Target);
+				PosSet(boss_Obj, boss_Pos_X_Target, boss_Pos_Y_Target);
+				ScaleSet(boss_Obj, boss_Scale_Target);
+				PosSetY(bg_Ground_Obj, PSS(battle_I_Throw_Ground_Pos_Y_Target));
+				main.Camera_Target_PosY();
+				screen_Effect_Blast_Sprite.alpha = 1;
+				Effect_Horizontal_Disadbled();
+				for (int i = 0; i < effect_Depth_Obj.Length; i++) {
+					effect_Depth_Sprite_1[i].alpha = battle_I_Throw_Effect_Depth_Alpha_1;
+					effect_Depth_Sprite_2[i].alpha = battle_I_Throw_Effect_Depth_Alpha_2;
+				}
+				bg_Shadow_Sprite.alpha = bg_Shadow_Alpha_Battle_I;
+			}
+			Effect_Depth_Sync_Boss();
+		}
+		// ---------- 蹴り上げる - 羽ばたいて星になる ---------- //
+		else if (step == battle_I_Step_Blow) {
+			TiMerRun();
+			Chart_Battle_I_Penis_Update();
+			if (timer >= battle_I_Blow_Time_WaitTo_Blow) {
+				StepNexT(battle_I_Blow_Time_WaitTo_Blow);
+
+				player_Pos_X_Standard = PosX(player_Obj);
+				player_Pos_Y_Standard = PosY(player_Obj);
+				player_Pos_X_Target = PSS(battle_I_Blow_Player_Pos_X_Target);
+				player_Pos_Y_Target = PSS(battle_I_Blow_Player_Pos_Y_Target);
+				player_Anim_Pos_X = AnimationCurve.Linear(0, player_Pos_X_Standard, battle_I_Blow_Time_ToBlow, player_Pos_X_Target);
+				player_Anim_Pos_Y = AnimationCurve.Linear(0, player_Pos_Y_Standard, battle_I_Blow_Time_ToBlow, player_Pos_Y_Target);
+				bg_Ground_Anim_Pos_Y = AnimationCurve.Linear(0, PosY(bg_Ground_Obj), battle_I_Blow_Time_ToBlow, PSS(battle_I_Blow_Ground_Pos_Y_Target));
+
+				boss_Pos_X_Standard = PSS(battle_I_Blow_Boss_Pos_X_Start);
+				boss_Pos_Y_Standard = PSS(battle_I_Blow_Boss_Pos_Y_Start);
+				PosSet(boss_Obj, boss_Pos_X_Standard, boss_Pos_Y_Standard);
+				ScaleSet(boss_Obj, battle_I_Blow_Boss_Scale_Start);
+				PosSet(boss_Penis_Obj, PSS(battle_I_Boss_Penis_Obj_Pos_X), PSS(battle_I_Boss_Penis_Obj_Pos_Y));
+				boss_Penis_Sprite.width = battle_I_Boss_Penis_Sprite_Width;
+				boss_Penis_Sprite.height = battle_I_Boss_Penis_Sprite_Height;
+				ScaleSet(boss_Penis_Obj_Sprite, battle_I_Boss_Penis_Sprite_Scale);
+
+				main.Effect_Activate(main.effect_Number_Hit_Large, main.effect_State_Battle_Player_Blow_Hit, PosX(boss_Obj), PosY(boss_Obj));
+				main.Camera_Shake(main.camera_Shake_Distance_4, main.camera_Shake_Number_2, main.camera_Shake_Angle_2);
+				Color_Activate();
+
+				sound.Play(sound.se_Player_Blow_Hit, ref sound.volume_Se_Player_Blow_Hit, sound_Se_Player_Blow_Hit_Volume);
+			}
+			Effect_Depth_Sync_Boss();
+		} else if (step == battle_I_Step_Blow + 1) {
+			TiMerRun();
+			Chart_Battle_I_Penis_Update();
+			if (timer < battle_I_Blow_Time_ToBlow) {
+				PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer), player_Anim_Pos_Y.Evaluate(timer));
+				PosSetY(bg_Ground_Obj, bg_Ground_Anim_Pos_Y.Evaluate(timer));
+				PosSet(boss_Obj, boss_Pos_X_Standard + PSS(battle_I_Blow_Anim_Boss_Pos_X.Evaluate(timer)), boss_Pos_Y_Standard + PSS(battle_I_Blow_Anim_Boss_Pos_Y.Evaluate(timer)));
+			} else {
+				StepNexT(battle_I_Blow_Time_ToBlow);
+				step_Second = 0;
+				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Target);
+				PosSetY(bg_Ground_Obj, PSS(battle_I_Blow_Ground_Pos_Y_Target));
+
+				// 羽ばたく（Boss_Update がコマを送る）
+				boss_SpriteName = boss_SpriteName_Battle_I_Boss_Blow;
+				boss_Sprite_Step = 2;
+				boss_Sprite_Timer = 0;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				boss_Sprite_Is_Blow = true;
+
+				Sound_Cockpit_Flutter_Activate(sound_Cockpit_Flutter_Volume_A);
+			}
+			Effect_Depth_Sync_Boss();
+		} else if (step == battle_I_Step_Blow + 2) {
+			TiMerRun();
+			Chart_Battle_I_Penis_Update();
+			if (timer >= battle_I_Blow_Time_Boss_Flutter) {
+				timer -= battle_I_Blow_Time_Boss_Flutter;
+				step_Second++;
+				if (step_Second >= battle_I_Blow_Boss_Flutter_Number) {
+					StepNexT(0);
+
+					boss_Pos_X_Standard = PosX(boss_Obj);
+					boss_Pos_Y_Standard = PosY(boss_Obj);
+					boss_Scale_Standard = ScaleX(boss_Obj);
+					boss_Pos_X_Target = PSS(battle_I_Blow_End_Boss_Pos_X_Target);
+					boss_Pos_Y_Target = PSS(battle_I_Blow_End_Boss_Pos_Y_Target);
+					boss_Scale_Target = battle_I_Blow_End_Boss_Scale_Target;
+					boss_Anim_Pos_X = AnimationCurve.Linear(0, boss_Pos_X_Standard, battle_I_Blow_Time_End, boss_Pos_X_Target);
+					boss_Anim_Pos_Y = AnimationCurve.Linear(0, boss_Pos_Y_Standard, battle_I_Blow_Time_End, boss_Pos_Y_Target);
+					boss_Anim_Scale = AnimationCurve.Linear(0, boss_Scale_Standard, battle_I_Blow_Time_End, boss_Scale_Target);
+
+					screen_Border_Anim_Alpha_Horizontal = AnimationCurve.Linear(0, screen_Border_Sprite_Horizontal_Left.alpha, battle_I_Blow_Time_End, battle_I_Blow_End_screen_Border_Alpha);
+					effect_Depth_Anim_Alpha_1 = AnimationCurve.Linear(0, battle_I_Throw_Effect_Depth_Alpha_1, battle_I_Blow_Time_End, battle_I_Blow_End_Effect_Depth_Alpha_1);
+					effect_Depth_Anim_Alpha_2 = AnimationCurve.Linear(0, battle_I_Throw_Effect_Depth_Alpha_2, battle_I_Blow_Time_End, battle_I_Blow_End_Effect_Depth_Alpha_2);
+					bg_Color_Anim_Color_R = AnimationCurve.Linear(0, bg_Color_Sprite.color.r, battle_I_Blow_Time_End, battle_I_Blow_End_Bg_Color.r);
+					bg_Color_Anim_Color_G = AnimationCurve.Linear(0, bg_Color_Sprite.color.g, battle_I_Blow_Time_End, battle_I_Blow_End_Bg_Color.g);
+					bg_Color_Anim_Color_B = AnimationCurve.Linear(0, bg_Color_Sprite.color.b, battle_I_Blow_Time_End, battle_I_Blow_End_Bg_Color.b);
+
+					sound.Play(sound.se_Strong_To_Sky, ref sound.volume_Se_Strong_To_Sky, sound_Se_Strong_To_Sky_Volume);
+				}
+			}
+			Effect_Depth_Sync_Boss();
+		} else if (step == battle_I_Step_Blow + 3) {
+			TiMerRun();
+			Chart_Battle_I_Penis_Update();
+			if (timer < battle_I_Blow_Time_End) {
+				PosSet(boss_Obj, boss_Anim_Pos_X.Evaluate(timer), boss_Anim_Pos_Y.Evaluate(timer));
+				ScaleSet(boss_Obj, boss_Anim_Scale.Evaluate(timer));
+				screen_Border_Sprite_Horizontal_Left.alpha = screen_Border_Anim_Alpha_Horizontal.Evaluate(timer);
+				screen_Border_Sprite_Horizontal_Right.alpha = screen_Border_Anim_Alpha_Horizontal.Evaluate(timer);
+				for (int i = 0; i < effect_Depth_Obj.Length; i++) {
+					effect_Depth_Sprite_1[i].alpha = effect_Depth_Anim_Alpha_1.Evaluate(timer);
+					effect_Depth_Sprite_2[i].alpha = effect_Depth_Anim_Alpha_2.Evaluate(timer);
+				}
+				bg_Color_Sprite.color = new Color(bg_Color_Anim_Color_R.Evaluate(timer), bg_Color_Anim_Color_G.Evaluate(timer), bg_Color_Anim_Color_B.Evaluate(timer), 1);
+			} else {
+				StepNexT(battle_I_Blow_Time_End);
+				PosSet(boss_Obj, boss_Pos_X_Target, boss_Pos_Y_Target);
+				ScaleSet(boss_Obj, boss_Scale_Target);
+				bg_Color_Sprite.color = battle_I_Blow_End_Bg_Color;
+
+				// 星になる
+				boss_Sprite_Is_Blow = false;
+				boss_Is_Battle_I_Penis = false;
+				boss_Penis_Obj.SetActive(false);
+				boss_SpriteName = boss_SpriteName_Battle_I_Boss_Star;
+				boss_Sprite_Step = 1;
+				SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				sound_Cockpit_Flutter_Is_Active = false;
+
+				sound.Play(sound.se_Strong_Star, ref sound.volume_Se_Strong_Star, sound_Se_Strong_Star_Volume);
+			}
+			Effect_Depth_Sync_Boss();
+		} else if (step == battle_I_Step_Blow + 4) {
+			TiMerRun();
+			if (timer >= battle_I_Blow_End_Boss_Star_Action_Interval) {
+				timer -= battle_I_Blow_End_Boss_Star_Action_Interval;
+				boss_Sprite_Step++;
+				if (boss_Sprite_Step <= boss_Sprite_Step_Max_Walk) {
+					SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+				} else {
+					StepNexT(0);
+					timer_Third = 0;
+					boss_Obj.SetActive(false);
+
+					boss_Star_Obj.SetActive(true);
+					PosSet(boss_Star_Obj, PosX(boss_Obj), PosY(boss_Obj));
+					SpriteRefresh(ref boss_Star_Sprite, boss_Star_SpriteName, 1);
+					boss_Star_Anim_Angle = AnimationCurve.Linear(0, 0, battle_I_Blow_End_Time_Boss_Star_Rotate, 360);
+
+					sound.Play(sound.se_Star, ref sound.volume_Se_Star, sound_Se_Star_Volume);
+				}
+			}
+		} else if (step == battle_I_Step_Blow + 5) {
+			TiMerRun();
+			if (timer < battle_I_Blow_End_Time_Boss_Star_Rotate) {
+				AngleSet(boss_Star_Obj, boss_Star_Anim_Angle.Evaluate(timer));
+			} else {
+				StepNexT(battle_I_Blow_End_Time_Boss_Star_Rotate);
+				AngleSet(boss_Star_Obj, 0);
+				SpriteRefresh(ref boss_Star_Sprite, boss_Star_SpriteName, 2);
+			}
+		} else if (step == battle_I_Step_Blow + 6) {
+			TiMerRun();
+			if (timer >= battle_I_Blow_End_Time_WaitTo_Fireworks) {
+				StepTO(battle_I_Step_Fireworks, 0);
+				step_Second = 0;
+				boss_Star_Obj.SetActive(false);
+				Chart_Battle_I_Fireworks_Init();
+			}
+		}
+		// ---------- 花火 ---------- //
+		else if (step == battle_I_Step_Fireworks) {
+			TiMerRun();
+
+			float screen_Color_Alpha = screen_Color_Sprite.alpha - TiMe(battle_I_Fireworks_Screen_Color_Alpha_Speed);
+			if (screen_Color_Alpha <= 0) {
+				screen_Color_Alpha = 0;
+			}
+			screen_Color_Sprite.alpha = screen_Color_Alpha;
+
+			// 火花が散る
+			if (timer < battle_I_Fireworks_Time_AnimationCurve) {
+				for (int i = 0; i < fireworks_Obj.Length && i < battle_I_Fireworks_Pos_X_Target.Length; i++) {
+					PosSet(fireworks_Obj[i],
+						PSS(battle_I_Fireworks_Pos_X_Standard + (battle_I_Fireworks_Pos_X_Target[i] - battle_I_Fireworks_Pos_X_Standard) * battle_I_Fireworks_Anim_Pos_X[i].Evaluate(timer)),
+						PSS(battle_I_Fireworks_Pos_Y_Standard + (battle_I_Fireworks_Pos_Y_Target[i] - battle_I_Fireworks_Pos_Y_Standard) * battle_I_Fireworks_Anim_Pos_Y[i].Evaluate(timer)));
+				}
+				fireworks_Scale_Min = fireworks_Anim_Scale_Min.Evaluate(timer);
+				fireworks_Scale_Max = fireworks_Anim_Scale_Max.Evaluate(timer);
+				fireworks_light_Sprite.alpha = fireworks_Light_Anim_Alpha.Evaluate(timer);
+			}
+
+			// 花が開く
+			if (step_Second == 0) {
+				if (timer >= battle_I_Fireworks_Time_ToFlower) {
+					step_Second = 1;
+					flower_Obj.SetActive(true);
+					sound.Play(sound.se_Fireworks_Starry, ref sound.volume_Se_Fireworks_Starry, sound_Se_Fireworks_Starry_Volume);
+				}
+			} else {
+				flower_Alpha = fireworks_Flower_Anim_Alpha.Evaluate(timer);
+				if (timer >= battle_I_Fireworks_Time_ToFlower + battle_I_Fireworks_Time_Flower) {
+					StepNexT(battle_I_Fireworks_Time_ToFlower + battle_I_Fireworks_Time_Flower);
+					fireworks_Flower_Anim_Alpha = AnimationCurve.Linear(0, flower_Alpha, battle_I_Fireworks_Time_Disappear, 0);
+					fireworks_Bg_Star_Anim_Alpha = AnimationCurve.Linear(0, 1, battle_I_Fireworks_Time_Disappear, 0);
+					sound.Play(sound.se_Fireworks_Starry_End, ref sound.volume_Se_Fireworks_Starry_End, sound_Se_Fireworks_Starry_End_Volume);
+				}
+			}
+		} else if (step == battle_I_Step_Fireworks + 1) {
+			TiMerRun();
+			if (timer < battle_I_Fireworks_Time_Disappear) {
+				flower_Alpha = fireworks_Flower_Anim_Alpha.Evaluate(timer);
+				for (int i = 0; i < fireworks_Obj.Length; i++) {
+					PosAddY(fireworks_Obj[i], -TiMe(PSS(battle_I_Fireworks_Fireworks_Down_Speed)));
+					fireworks_Sprite[i].alpha = fireworks_Bg_Star_Anim_Alpha.Evaluate(timer);
+				}
+			} else {
+				StepNexT(battle_I_Fireworks_Time_Disappear);
+				fireworks_Is_Active = false;
+				fireworks_Set_Obj.SetActive(false);
+
+				bg_Ship_A_Obj.SetActive(true);
+				Bg_Ship_A_Activate();
+			}
+		} else if (step == battle_I_Step_Fireworks + 2) {
+			TiMerRun();
+			if (timer >= battle_I_Fireworks_Time_End) {
+				StepTO(battle_I_Step_End, 0);
+			}
+		}
+		// ---------- 終わり：暗転して船の甲板へ ---------- //
+		else if (step == battle_I_Step_End) {
+			TiMerRun();
+			if (timer >= battle_I_End_Time) {
+				StepNexT(battle_I_End_Time);
+				main.fade_Obj.SetActive(true);
+				main.fade_Sprite.color = Color.black;
+				main.is_CanTouchUI = false;
+
+				sound.Fade_Activate(ref sound.isFade_Bgm_Boss_Loop_A, 1 / battle_I_End_Fade_Alpha_Speed, sound.bgm_Boss_Loop_A.volume, 0, ref sound.timer_Bgm_Boss_Loop_A, ref sound.time_Bgm_Boss_Loop_A, ref sound.anim_Bgm_Boss_Loop_A);
+				sound.Fade_Activate(ref sound.isFade_Bgm_Boss_Loop_B, 1 / battle_I_End_Fade_Alpha_Speed, sound.bgm_Boss_Loop_B.volume, 0, ref sound.timer_Bgm_Boss_Loop_B, ref sound.time_Bgm_Boss_Loop_B, ref sound.anim_Bgm_Boss_Loop_B);
+			}
+		} else if (step == battle_I_Step_End + 1) {
+			float fade_Alpha = main.fade_Sprite.alpha + TiMe(battle_I_End_Fade_Alpha_Speed);
+			if (fade_Alpha >= 1) {
+				StepNexT(0);
+				main.fade_Sprite.alpha = 1;
+
+				Battle_Scene_Load(Gp.scene_Deck_B, "Deck");
+			} else {
+				main.fade_Sprite.alpha = fade_Alpha;
+			}
+		}
 	}
 
 	// ==================== チャートの部品 ==================== //
@@ -1974,8 +2688,8 @@ public partial class Battle : MyBehaviour
 		boss_Sprite_Is_Active = true;
 	}
 
-	// プレイヤーを 1 コマで止める（戦闘F）
-	private void Chart_Battle_F_Player_Sprite (string SpriteName, int Step) {
+	// プレイヤーを 1 コマで止める
+	private void Chart_Battle_Player_Sprite (string SpriteName, int Step) {
 		player_Sprite_Is_Active = false;
 		player_SpriteName = SpriteName;
 		SpriteRefresh(ref player_Sprite, player_SpriteName, Step);
@@ -1996,7 +2710,7 @@ public partial class Battle : MyBehaviour
 	private void Chart_Battle_F_Heading (float Effect_Pos_X_Offset, float Effect_Pos_Y_Offset, string SpriteName, int Step_Start, float Distance, float Time_Back) {
 		SpriteRefresh(ref boss_Sprite, boss_SpriteName, 2);
 
-		Chart_Battle_F_Player_Sprite(SpriteName, Step_Start);
+		Chart_Battle_Player_Sprite(SpriteName, Step_Start);
 		player_Pos_X_Standard = PosX(player_Obj);
 		player_Pos_Y_Standard = PosY(player_Obj);
 		player_Pos_X_Target = player_Pos_X_Standard + PSS(Distance);
@@ -2058,16 +2772,117 @@ public partial class Battle : MyBehaviour
 			} else {
 				StepTO(Step_Next, 0);
 				Chart_Battle_F_Player_Standby();
-				Chart_Battle_F_Input_Advance();
+				Chart_Battle_Input_Advance();
 			}
 		}
 	}
 
-	// 技の間に先行入力があれば、次の門もそのまま開ける
-	private void Chart_Battle_F_Input_Advance () {
+	// 技の間に先行入力があれば、次の門もそのまま開ける（戦闘F・I）
+	private void Chart_Battle_Input_Advance () {
 		if (player_IsInputAdvance) {
 			Input_Began();
 		}
+	}
+
+	// 股間が揺れる（戦闘H）
+	private void Chart_Battle_H_Penis_Update () {
+		if (boss_Is_Battle_H_Penis) {
+			battle_H_boss_Penis_Timer += Time.deltaTime;
+			TimerReturn(ref battle_H_boss_Penis_Timer, battle_H_boss_Penis_Time);
+			AngleSet(boss_Penis_Obj, battle_H_Boss_Penis_Anim_Angle.Evaluate(battle_H_boss_Penis_Timer));
+		}
+	}
+
+	// 股間がはためく（戦闘I）
+	private void Chart_Battle_I_Penis_Update () {
+		if (boss_Is_Battle_I_Penis) {
+			battle_I_boss_Penis_Timer += Time.deltaTime;
+			TimerReturn(ref battle_I_boss_Penis_Timer, battle_I_boss_Penis_Time);
+			AngleSet(boss_Penis_Obj, battle_I_Blow_Boss_Penis_Anim_Angle.Evaluate(battle_I_boss_Penis_Timer));
+		}
+	}
+
+	// 掴んだ股間が、離れた分だけ伸びる（戦闘I）
+	private void Chart_Battle_I_Penis_Stretch () {
+		ScaleSetX(boss_Penis_Obj_Sprite, battle_I_Player_Catch_Boss_Penis_Sprite_Scale_X * (PosX(player_Obj) - PosX(boss_Obj)) / (PSS(battle_I_Player_Catch_Player_Pos_X_Target) - PosX(boss_Obj)));
+	}
+
+	// 振り回す絵（戦闘I。timer は一回りの中の時間）
+	private void Chart_Battle_I_Rotate_Refresh () {
+		float rotate_Rate = timer / battle_I_Player_Rotate_Time;
+
+		player_Step = (int)(rotate_Rate * battle_I_Player_Rotate_Sprite_Step_Max) + 1;
+		SpriteRefresh(ref player_Sprite, player_SpriteName, player_Step);
+		boss_Sprite_Step = player_Step;
+		SpriteRefresh(ref boss_Sprite, boss_SpriteName, boss_Sprite_Step);
+
+		AngleSet(player_Penis_Obj, 360 * rotate_Rate);
+		PosSetX(player_Penis_Obj_Sprite, PSS(battle_I_Player_Rotate_Anim_Penis_Pos_X.Evaluate(timer)));
+		ScaleSetX(player_Penis_Obj_Sprite, 1 + battle_I_Player_Rotate_Anim_Penis_Scale.Evaluate(timer));
+		AngleSet(player_Penis_Obj_Sprite, battle_I_Player_Rotate_Anim_Penis_Angle.Evaluate(timer));
+
+		PosSet(boss_Obj, PSS(battle_I_Player_Rotate_Boss_Pos_X + battle_I_Player_Rotate_Anim_Boss_Pos_X.Evaluate(timer)), PSS(battle_I_Player_Rotate_Boss_Pos_Y + battle_I_Player_Rotate_Anim_Boss_Pos_Y.Evaluate(timer)));
+		ScaleSet(boss_Obj, battle_F_Object_Scale + battle_I_Player_Rotate_Anim_Boss_Scale.Evaluate(timer));
+
+		PosSetY(main.camera_Obj_Object_pivot, main.camera_Object_Pos_Y_Standard + PSS(battle_I_Player_Rotate_Anim_Camera_Pos_Y.Evaluate(timer)));
+
+		// 半周ごとに前後が入れ替わる
+		if (rotate_Rate < 0.5f) {
+			player_Sprite.depth = battle_I_Player_Rotate_Sprite_Depth_A_Player;
+			player_Penis_Sprite.depth = battle_I_Player_Rotate_Sprite_Depth_A_Penis;
+			boss_Sprite.depth = battle_I_Player_Rotate_Sprite_Depth_A_Boss;
+		} else {
+			player_Sprite.depth = battle_I_Player_Rotate_Sprite_Depth_B_Player;
+			player_Penis_Sprite.depth = battle_I_Player_Rotate_Sprite_Depth_B_Penis;
+			boss_Sprite.depth = battle_I_Player_Rotate_Sprite_Depth_B_Boss;
+		}
+	}
+
+	// 花火を上げる（戦闘I）
+	private void Chart_Battle_I_Fireworks_Init () {
+		battle_I_Fireworks_Pos_X_Target = new float[] { battle_I_Fireworks_A_Pos_X_Target, battle_I_Fireworks_B_Pos_X_Target, battle_I_Fireworks_C_Pos_X_Target, battle_I_Fireworks_D_Pos_X_Target, battle_I_Fireworks_E_Pos_X_Target, battle_I_Fireworks_F_Pos_X_Target, battle_I_Fireworks_G_Pos_X_Target, battle_I_Fireworks_H_Pos_X_Target, battle_I_Fireworks_I_Pos_X_Target, battle_I_Fireworks_J_Pos_X_Target, battle_I_Fireworks_K_Pos_X_Target, battle_I_Fireworks_L_Pos_X_Target, battle_I_Fireworks_M_Pos_X_Target, battle_I_Fireworks_N_Pos_X_Target, battle_I_Fireworks_O_Pos_X_Target, battle_I_Fireworks_P_Pos_X_Target, battle_I_Fireworks_Q_Pos_X_Target, battle_I_Fireworks_R_Pos_X_Target, battle_I_Fireworks_S_Pos_X_Target, battle_I_Fireworks_T_Pos_X_Target, battle_I_Fireworks_U_Pos_X_Target, battle_I_Fireworks_V_Pos_X_Target, battle_I_Fireworks_W_Pos_X_Target };
+		battle_I_Fireworks_Pos_Y_Target = new float[] { battle_I_Fireworks_A_Pos_Y_Target, battle_I_Fireworks_B_Pos_Y_Target, battle_I_Fireworks_C_Pos_Y_Target, battle_I_Fireworks_D_Pos_Y_Target, battle_I_Fireworks_E_Pos_Y_Target, battle_I_Fireworks_F_Pos_Y_Target, battle_I_Fireworks_G_Pos_Y_Target, battle_I_Fireworks_H_Pos_Y_Target, battle_I_Fireworks_I_Pos_Y_Target, battle_I_Fireworks_J_Pos_Y_Target, battle_I_Fireworks_K_Pos_Y_Target, battle_I_Fireworks_L_Pos_Y_Target, battle_I_Fireworks_M_Pos_Y_Target, battle_I_Fireworks_N_Pos_Y_Target, battle_I_Fireworks_O_Pos_Y_Target, battle_I_Fireworks_P_Pos_Y_Target, battle_I_Fireworks_Q_Pos_Y_Target, battle_I_Fireworks_R_Pos_Y_Target, battle_I_Fireworks_S_Pos_Y_Target, battle_I_Fireworks_T_Pos_Y_Target, battle_I_Fireworks_U_Pos_Y_Target, battle_I_Fireworks_V_Pos_Y_Target, battle_I_Fireworks_W_Pos_Y_Target };
+		battle_I_Fireworks_Anim_Pos_X = new AnimationCurve[] { battle_I_Fireworks_Anim_A_Pos_X, battle_I_Fireworks_Anim_B_Pos_X, battle_I_Fireworks_Anim_C_Pos_X, battle_I_Fireworks_Anim_D_Pos_X, battle_I_Fireworks_Anim_E_Pos_X, battle_I_Fireworks_Anim_F_Pos_X, battle_I_Fireworks_Anim_G_Pos_X, battle_I_Fireworks_Anim_H_Pos_X, battle_I_Fireworks_Anim_I_Pos_X, battle_I_Fireworks_Anim_J_Pos_X, battle_I_Fireworks_Anim_K_Pos_X, battle_I_Fireworks_Anim_L_Pos_X, battle_I_Fireworks_Anim_M_Pos_X, battle_I_Fireworks_Anim_N_Pos_X, battle_I_Fireworks_Anim_O_Pos_X, battle_I_Fireworks_Anim_P_Pos_X, battle_I_Fireworks_Anim_Q_Pos_X, battle_I_Fireworks_Anim_R_Pos_X, battle_I_Fireworks_Anim_S_Pos_X, battle_I_Fireworks_Anim_T_Pos_X, battle_I_Fireworks_Anim_U_Pos_X, battle_I_Fireworks_Anim_V_Pos_X, battle_I_Fireworks_Anim_W_Pos_X };
+		battle_I_Fireworks_Anim_Pos_Y = new AnimationCurve[] { battle_I_Fireworks_Anim_A_Pos_Y, battle_I_Fireworks_Anim_B_Pos_Y, battle_I_Fireworks_Anim_C_Pos_Y, battle_I_Fireworks_Anim_D_Pos_Y, battle_I_Fireworks_Anim_E_Pos_Y, battle_I_Fireworks_Anim_F_Pos_Y, battle_I_Fireworks_Anim_G_Pos_Y, battle_I_Fireworks_Anim_H_Pos_Y, battle_I_Fireworks_Anim_I_Pos_Y, battle_I_Fireworks_Anim_J_Pos_Y, battle_I_Fireworks_Anim_K_Pos_Y, battle_I_Fireworks_Anim_L_Pos_Y, battle_I_Fireworks_Anim_M_Pos_Y, battle_I_Fireworks_Anim_N_Pos_Y, battle_I_Fireworks_Anim_O_Pos_Y, battle_I_Fireworks_Anim_P_Pos_Y, battle_I_Fireworks_Anim_Q_Pos_Y, battle_I_Fireworks_Anim_R_Pos_Y, battle_I_Fireworks_Anim_S_Pos_Y, battle_I_Fireworks_Anim_T_Pos_Y, battle_I_Fireworks_Anim_U_Pos_Y, battle_I_Fireworks_Anim_V_Pos_Y, battle_I_Fireworks_Anim_W_Pos_Y };
+
+		fireworks_Set_Obj.SetActive(true);
+		for (int i = 0; i < fireworks_Obj.Length; i++) {
+			fireworks_Obj[i].SetActive(true);
+			PosSet(fireworks_Obj[i], PSS(battle_I_Fireworks_Pos_X_Standard), PSS(battle_I_Fireworks_Pos_Y_Standard));
+			ScaleSet(fireworks_Obj[i], battle_I_Fireworks_Scale_Start);
+			fireworks_Sprite[i].alpha = 1;
+			fireworks_State[i] = Random.Range(0, 2);
+			fireworks_Rotate_Direction[i] = Random.Range(0, 2) * 2 - 1;
+		}
+		fireworks_Scale_Min = battle_I_Fireworks_Scale_Start;
+		fireworks_Scale_Max = battle_I_Fireworks_Scale_Start;
+		fireworks_Anim_Scale_Min = AnimationCurve.Linear(0, battle_I_Fireworks_Scale_Start, battle_I_Fireworks_Time_AnimationCurve, Random.Range(fireworks_Scale_Min_A, fireworks_Scale_Max_A));
+		fireworks_Anim_Scale_Max = AnimationCurve.Linear(0, battle_I_Fireworks_Scale_Start, battle_I_Fireworks_Time_AnimationCurve, Random.Range(fireworks_Scale_Min_B, fireworks_Scale_Max_B));
+		fireworks_Timer = 0;
+		fireworks_Step = 0;
+		fireworks_Is_Active = true;
+
+		fireworks_light_Obj.SetActive(true);
+		fireworks_light_Sprite.alpha = fireworks_Light_Alpha;
+		fireworks_Light_Anim_Alpha = AnimationCurve.Linear(0, fireworks_Light_Alpha, battle_I_Fireworks_Time_AnimationCurve, 0);
+
+		flower_Obj.SetActive(false);
+		flower_Alpha = 0;
+		flower_Sprite.alpha = 0;
+		fireworks_Flower_Anim_Alpha = AnimationCurve.Linear(battle_I_Fireworks_Time_ToFlower, 0, battle_I_Fireworks_Time_ToFlower + battle_I_Fireworks_Time_Flower, 1);
+
+		bg_Star_Obj.SetActive(true);
+		bg_Star_Sprite.color = fireworks_Bg_Star_Color;
+		bg_Star_Sprite.alpha = fireworks_Bg_Star_Alpha_A;
+
+		screen_Color_Obj.SetActive(true);
+		screen_Color_Sprite.color = Color.white;
+		screen_Color_Sprite.alpha = battle_I_Fireworks_Screen_Color_Alpha;
+
+		main.Camera_Shake(main.camera_Shake_Distance_2, main.camera_Shake_Number_2, 0);
+		main.Camera_CameraSize_Loop(camera_Loop_D_Time, camera_Loop_D_CameraSize);
+
+		sound.Play(sound.se_Fireworks_Explode, ref sound.volume_Se_Fireworks_Explode, sound_Se_Fireworks_Explode_Volume);
 	}
 
 	// 連打の当たりの音（A・B・C を順に）
