@@ -792,6 +792,7 @@ public class Sea : MyBehaviour
 	public void Sea_Update ()
 	{
 		if (main.is_Pause == false) {
+			main.Camera_Shake_Update ();
 			main.Rain_Update ();
 			main.Effect_Update ();
 			
