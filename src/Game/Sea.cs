@@ -1232,7 +1232,7 @@ public class Sea : MyBehaviour
 			if (timer >= ship_Enemy_Appear_Time) {
 				StepNexT (ship_Enemy_Appear_Time);
 				PosSet (ship_Enemy_Obj[6], PSS(ship_Enemy_7_Pos_X_Target), PSS(ship_Enemy_7_Pos_Y));
-				ship_Enemy_Sprite[8].alpha = 1;
+				ship_Enemy_Sprite[6].alpha = 1;
 				
 				Ship_Enemy_Appear (ref ship_Enemy_1_Anim_Pos_X, ref ship_Enemy_1_Anim_Pos_Y, ref ship_Enemy_1_Anim_Alpha, ship_Enemy_2_Pos_X_Target, ship_Enemy_2_Pos_Y, Gp.left, 1);
 				Ship_Enemy_Appear (ref ship_Enemy_2_Anim_Pos_X, ref ship_Enemy_2_Anim_Pos_Y, ref ship_Enemy_2_Anim_Alpha, ship_Enemy_5_Pos_X_Target, ship_Enemy_5_Pos_Y, Gp.right, 4);
