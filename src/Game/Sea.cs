@@ -1826,7 +1826,7 @@ public class Sea : MyBehaviour
 				if (yacht_Smoke_Order < yacht_Smoke_Obj.Length - 1) {
 					yacht_Smoke_Order += 1;
 				} else {
-					yacht_Smoke_Order = 1;
+					yacht_Smoke_Order = 0;
 				}
 				Yacht_Smoke_Activate (yacht_Smoke_Order);
 			}
