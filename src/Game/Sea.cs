@@ -1385,7 +1385,7 @@ public class Sea : MyBehaviour
 				leave_ZoomIn_Fade_Anim_Alpha = AnimationCurve.Linear (leave_ZoomIn_Fade_Out_Start_Time, 0, leave_ZoomIn_Time, 1);
 				
 				sound.Fade_Activate (ref sound.isFade_Bgm_Sea_Loop, leave_ZoomIn_Time, sound.bgm_Sea_Loop.volume, 0, ref sound.timer_Bgm_Sea_Loop, ref sound.time_Bgm_Sea_Loop, ref sound.anim_Bgm_Sea_Loop);
-				sound.Fade_Activate (ref sound.isFade_Bgs_Wave_Sea, leave_ZoomIn_Time, sound.volume_Bgs_Wave_Ship, 0, ref sound.timer_Bgs_Wave_Sea, ref sound.time_Bgs_Wave_Sea, ref sound.anim_Bgs_Wave_Sea);
+				sound.Fade_Activate (ref sound.isFade_Bgs_Wave_Sea, leave_ZoomIn_Time, sound.volume_Bgs_Wave_Sea, 0, ref sound.timer_Bgs_Wave_Sea, ref sound.time_Bgs_Wave_Sea, ref sound.anim_Bgs_Wave_Sea);
 				sound.Fade_Activate (ref sound.isFade_Se_Yacht_Engine, leave_ZoomIn_Time, sound.volume_Se_Yacht_Engine, 0, ref sound.timer_Se_Yacht_Engine, ref sound.time_Se_Yacht_Engine, ref sound.anim_Se_Yacht_Engine);
 				sound.Fade_Activate (ref sound.isFade_Se_Ship_Engine, leave_ZoomIn_Time, sound.volume_Se_Ship_Engine, 0, ref sound.timer_Se_Ship_Engine, ref sound.time_Se_Ship_Engine, ref sound.anim_Se_Ship_Engine);
 				sound.Fade_Activate (ref sound.isFade_Se_Gun_Fire_Short, leave_ZoomIn_Time, sound.volume_Se_Gun_Fire_Short, sound_Se_Gun_Fire_Short_Volume_End, ref sound.timer_Se_Gun_Fire_Short, ref sound.time_Se_Gun_Fire_Short, ref sound.anim_Se_Gun_Fire_Short);
