@@ -613,6 +613,8 @@ public partial class Main : MyBehaviour
     // 評価へ移動する
 	// -----------------------------------
 	private void Pause_Info_Rate() {
+		// ストアの評価ページを開く
+		Application.OpenURL(Gp.rate_Url_Android);
 	}
 	
 	// -----------------------------------
