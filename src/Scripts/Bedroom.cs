@@ -1136,6 +1136,9 @@ public class Bedroom : MyBehaviour
                 StepNexT ( 0 );
                 ending.ending_Sprite_The_End.alpha = 0;
                 ending.ending_Obj_Rate.SetActive ( true );
+                Gp.rate_Is_Unlock = 1;
+                PlayerPrefs.SetInt ( Gp.str_Rate_Is_Unlock, Gp.rate_Is_Unlock );
+                PlayerPrefs.Save ();
                 ending.ending_Button_Rate_Collider.enabled = false;
                 ending.ending_Sprite_Rate_Title.alpha = 0;
                 ending.ending_Sprite_Rate_Button.alpha = 0;

@@ -1442,6 +1442,9 @@ public class Rock: MyBehaviour
                 StepNexT(0f);
                 ending.ending_Sprite_The_End.alpha = 0f;
                 ending.ending_Obj_Rate.SetActive(true);
+                Gp.rate_Is_Unlock = 1;
+                PlayerPrefs.SetInt(Gp.str_Rate_Is_Unlock, Gp.rate_Is_Unlock);
+                PlayerPrefs.Save();
                 ending.ending_Button_Rate_Collider.enabled = false;
                 ending.ending_Sprite_Rate_Title.alpha = 0f;
                 ending.ending_Sprite_Rate_Button.alpha = 0f;
