@@ -177,7 +177,8 @@ public partial class Main : MyBehaviour {
 	public int effect_State_Yacht_Wave_B            = 12;
 	[NonSerialized]
 	public int effect_State_Ship_Effect             = 13;
-	int        effect_State_Ship_Wave               = 14;
+	[NonSerialized]
+	public int effect_State_Ship_Wave               = 14;
 	[NonSerialized]
 	public int effect_State_Battle_Player_Run_Side  = 15;
 	[NonSerialized]
@@ -231,6 +232,8 @@ public partial class Main : MyBehaviour {
 	public int effect_Number_Yacht_Wave_B            = 2;
 	[NonSerialized]
 	public int effect_Number_Ship_Effect             = 2;
+	[NonSerialized]
+	public int effect_Number_Ship_Wave               = 10;
 	[NonSerialized]
 	public int effect_Number_Battle_Player_Run_Side  = 2;
 	[NonSerialized]
