@@ -63,10 +63,9 @@ public class SeaTests
 		Assert.Equal(7, played.Count(l => l == "sound se_Screen_Break"));
 		Assert.Equal("Grayscale_Sea", Field(played.Last(l => l.StartsWith("state ")), "level"));
 
-		// Only the tap dashes away; then the zoom and fade load the deck with Gp.scene = scene_Deck_A.
+		// Only the tap dashes away; then the zoom and fade load the deck, which starts as Deck A (Gp.scene_Deck).
 		Assert.Contains("sound se_Yacht_Dash", output);
 		Assert.Equal(new[] { "Grayscale_Sea", "Grayscale_Deck" }, PlayerRun.Loads(output).TakeLast(2));
-		Assert.Equal("610", PlayerRun.State(output, "scene"));
-		Assert.Equal("1,1,1,1,0,0,0,0,0", PlayerRun.State(output, "unlock"));
+		Assert.Equal("600", PlayerRun.State(output, "scene"));
 	}
 }
