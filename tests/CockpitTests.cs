@@ -1,0 +1,122 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Cockpit A to D and its two choices to the three endings, played through the example player from
+// scene select's button 6 (Gp.scene_Cockpit, which starts Cockpit A).
+// One test plays a game in the test's own process, so the class keeps to the game-statics collection.
+[Collection("Game statics")]
+public class CockpitTests
+{
+	// From scene select: the taps that pass A to D's gates, then the punch plays on to the first choice.
+	static readonly string[] ToFirstChoice = {
+		"wait 4.5", "tap",							// A: run in
+		"wait 10.5", "tap",							// surrender
+		"wait 3", "tap",							// squat
+		"wait 1.5", "tap", "wait 1.2", "tap", "wait 1.2", "tap", "wait 1.2", "tap", "wait 1.2", "tap",	// squat walk x5
+		"wait 3", "tap",							// B: squat
+		"wait 23", "tap",							// C: come in
+		"wait 1.2", "tap", "wait 0.3", "tap", "wait 0.3", "tap", "wait 0.3", "tap", "wait 0.3", "tap",
+		"wait 0.3", "tap", "wait 0.3", "tap", "wait 0.3", "tap", "wait 0.3", "tap", "wait 0.3", "tap",	// attack x10, each within the boss's recovery
+		"wait 5.5",									// the punch; D: the first choice
+	};
+
+	// The gun at the first choice, then picking it up; the second choice is up at the end.
+	static readonly string[] GunToSecondChoice = { "press Choose_A", "wait 3", "tap", "wait 3" };
+
+	// The girl at the second choice, then ending C's taps: untie, hand, walk to the door, open it.
+	static readonly string[] EndingC = { "press Choose_B", "wait 4", "tap", "wait 4", "tap", "wait 3", "tap", "wait 4", "tap", "wait 16", "state" };
+
+	static List<string> Play(params string[][] parts)
+	{
+		return PlayerRun.Run(PlayerRun.ClearedSave(), PlayerRun.ToScene(6, parts.SelectMany(p => p).ToArray()));
+	}
+
+	static List<string> Sounds(List<string> output)
+	{
+		return output.Where(l => l.StartsWith("sound ")).Select(l => l.Substring(6)).ToList();
+	}
+
+	[Fact]
+	public void A_to_D_taps_pass_the_gates_and_reach_the_first_choice()
+	{
+		var output = Play(ToFirstChoice, new[] { "press Choose_B", "state" });
+		Assert.Equal("Grayscale_Cockpit", PlayerRun.Loads(output)[^1]);
+		Assert.Equal("900", PlayerRun.State(output, "scene"));
+
+		// The sounds of the gates' steps, in order: door, squat, the boss after the fifth walk, his shot (B),
+		// the light (C), the punch after the tenth attack, and the tap of the choice.
+		var sounds = Sounds(output.Skip(output.IndexOf("load Grayscale_Cockpit")).ToList());
+		int at = 0;
+		foreach (string sound in new[] { "se_Cockpit_Door_Open", "se_Down_Floor", "se_Boss_Speak_C", "se_Gun_Fire_Indoor", "se_Cockpit_Light_Switch", "se_Hit_Blow", "se_Tap" }) {
+			at = sounds.IndexOf(sound, at);
+			Assert.True(at >= 0, sound);
+		}
+	}
+
+	[Fact]
+	public void Ending_A_the_girl_at_the_first_choice_goes_to_the_bedroom()
+	{
+		var output = Play(ToFirstChoice, new[] {
+			"press Choose_B", "wait 2.5", "tap",	// untie
+			"wait 22", "tap",						// run to the boss
+			"wait 1.2", "tap", "wait 0.5", "tap", "wait 0.5", "tap", "wait 0.5", "tap", "wait 0.5", "tap", "wait 0.5", "tap",	// stamp x6
+			"wait 10", "state" });
+		Assert.Equal(new[] { "Grayscale_Cockpit", "Grayscale_Bedroom" }, PlayerRun.Loads(output).TakeLast(2));
+		Assert.Equal("1100", PlayerRun.State(output, "scene"));
+		Assert.Equal("0,0,0,0,0", PlayerRun.State(output, "keys"));
+	}
+
+	[Fact]
+	public void Ending_B_the_gun_then_the_boss_goes_to_the_bedroom()
+	{
+		var output = Play(ToFirstChoice, GunToSecondChoice, new[] {
+			"press Choose_A", "wait 3", "tap",		// shoot
+			"wait 1.5", "tap",						// shoot again
+			"wait 9.5", "tap",						// walk to the door
+			"wait 1.5", "tap",						// open it
+			"wait 9", "state" });
+		Assert.Equal(new[] { "Grayscale_Cockpit", "Grayscale_Bedroom" }, PlayerRun.Loads(output).TakeLast(2));
+		Assert.Equal("1100", PlayerRun.State(output, "scene"));
+		Assert.Equal("0,0,0,1,0", PlayerRun.State(output, "keys"));
+	}
+
+	[Fact]
+	public void Ending_C_the_gun_then_the_girl_goes_to_the_rock_with_all_five_keys_else_to_the_morning_roadside()
+	{
+		// From scene select keys 1-3 are 0 (the title clears them): the morning roadside.
+		var output = Play(ToFirstChoice, GunToSecondChoice, EndingC);
+		Assert.Equal(new[] { "Grayscale_Cockpit", "Grayscale_Roadside_Morning" }, PlayerRun.Loads(output).TakeLast(2));
+		Assert.Equal("1000", PlayerRun.State(output, "scene"));
+		Assert.Equal("0,0,0,1,1", PlayerRun.State(output, "keys"));
+
+		// Keys 1-3 are earned in Highway, whose chart is not in yet: the same run in this process, with the
+		// keys set as Highway's secret taps leave them once Cockpit is loaded, goes to the rock.
+		var rock = new StringWriter();
+		Program.Play(PlayerRun.ClearedSave(), new Commands(WithHighwayKeys(ToFirstChoice.Concat(GunToSecondChoice).Concat(EndingC))), rock);
+		var played = rock.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToList();
+		Assert.Equal(new[] { "Grayscale_Cockpit", "Grayscale_Rock" }, PlayerRun.Loads(played).TakeLast(2));
+		Assert.Equal("1200", PlayerRun.State(played, "scene"));
+		Assert.Equal("1,1,1,1,1", PlayerRun.State(played, "keys"));
+	}
+
+	static IEnumerable<string> WithHighwayKeys(IEnumerable<string> then)
+	{
+		foreach (string command in PlayerRun.ToScene(6)) yield return command;
+		Gp.secret_Key_1 = 1;
+		Gp.secret_Key_2 = 1;
+		Gp.secret_Key_3 = 1;
+		foreach (string command in then) yield return command;
+	}
+
+	// Commands for Program.Play, read one at a time as the game plays.
+	class Commands : TextReader
+	{
+		readonly IEnumerator<string> lines;
+
+		public Commands(IEnumerable<string> lines) { this.lines = lines.GetEnumerator(); }
+
+		public override string ReadLine() { return lines.MoveNext() ? lines.Current : null; }
+	}
+}
