@@ -20,9 +20,9 @@ public static class Program
 	}
 
 	// Starts the game at "Init" on the save file and plays the commands; what leaves the game goes to output.
-	// One game a process, as on a phone.
 	public static int Play(string save, TextReader input, TextWriter output)
 	{
+		Engine.Restart();
 		PlayerPrefs.path = save;
 		Engine.Report += output.WriteLine;
 		Engine.SceneLoader = Scenes.Build;

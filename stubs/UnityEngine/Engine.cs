@@ -123,6 +123,16 @@ namespace UnityEngine
 			return false;
 		}
 
+		// A new run of the program: nothing of an earlier run is left.
+		public static void Restart()
+		{
+			objects.Clear();
+			scripts.Clear();
+			levelToLoad = null;
+			Report = null;
+			Input.touches = new Touch[0];
+		}
+
 		// Touches for this frame, as a finger gives them.
 		public static void SetTouches(params Touch[] touches)
 		{
