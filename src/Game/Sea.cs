@@ -792,6 +792,7 @@ public class Sea : MyBehaviour
 	public void Sea_Update ()
 	{
 		if (main.is_Pause == false) {
+			main.Camera_Shake_Update ();
 			main.Rain_Update ();
 			main.Effect_Update ();
 			
@@ -1231,7 +1232,7 @@ public class Sea : MyBehaviour
 			if (timer >= ship_Enemy_Appear_Time) {
 				StepNexT (ship_Enemy_Appear_Time);
 				PosSet (ship_Enemy_Obj[6], PSS(ship_Enemy_7_Pos_X_Target), PSS(ship_Enemy_7_Pos_Y));
-				ship_Enemy_Sprite[8].alpha = 1;
+				ship_Enemy_Sprite[6].alpha = 1;
 				
 				Ship_Enemy_Appear (ref ship_Enemy_1_Anim_Pos_X, ref ship_Enemy_1_Anim_Pos_Y, ref ship_Enemy_1_Anim_Alpha, ship_Enemy_2_Pos_X_Target, ship_Enemy_2_Pos_Y, Gp.left, 1);
 				Ship_Enemy_Appear (ref ship_Enemy_2_Anim_Pos_X, ref ship_Enemy_2_Anim_Pos_Y, ref ship_Enemy_2_Anim_Alpha, ship_Enemy_5_Pos_X_Target, ship_Enemy_5_Pos_Y, Gp.right, 4);
@@ -1384,7 +1385,7 @@ public class Sea : MyBehaviour
 				leave_ZoomIn_Fade_Anim_Alpha = AnimationCurve.Linear (leave_ZoomIn_Fade_Out_Start_Time, 0, leave_ZoomIn_Time, 1);
 				
 				sound.Fade_Activate (ref sound.isFade_Bgm_Sea_Loop, leave_ZoomIn_Time, sound.bgm_Sea_Loop.volume, 0, ref sound.timer_Bgm_Sea_Loop, ref sound.time_Bgm_Sea_Loop, ref sound.anim_Bgm_Sea_Loop);
-				sound.Fade_Activate (ref sound.isFade_Bgs_Wave_Sea, leave_ZoomIn_Time, sound.volume_Bgs_Wave_Ship, 0, ref sound.timer_Bgs_Wave_Sea, ref sound.time_Bgs_Wave_Sea, ref sound.anim_Bgs_Wave_Sea);
+				sound.Fade_Activate (ref sound.isFade_Bgs_Wave_Sea, leave_ZoomIn_Time, sound.volume_Bgs_Wave_Sea, 0, ref sound.timer_Bgs_Wave_Sea, ref sound.time_Bgs_Wave_Sea, ref sound.anim_Bgs_Wave_Sea);
 				sound.Fade_Activate (ref sound.isFade_Se_Yacht_Engine, leave_ZoomIn_Time, sound.volume_Se_Yacht_Engine, 0, ref sound.timer_Se_Yacht_Engine, ref sound.time_Se_Yacht_Engine, ref sound.anim_Se_Yacht_Engine);
 				sound.Fade_Activate (ref sound.isFade_Se_Ship_Engine, leave_ZoomIn_Time, sound.volume_Se_Ship_Engine, 0, ref sound.timer_Se_Ship_Engine, ref sound.time_Se_Ship_Engine, ref sound.anim_Se_Ship_Engine);
 				sound.Fade_Activate (ref sound.isFade_Se_Gun_Fire_Short, leave_ZoomIn_Time, sound.volume_Se_Gun_Fire_Short, sound_Se_Gun_Fire_Short_Volume_End, ref sound.timer_Se_Gun_Fire_Short, ref sound.time_Se_Gun_Fire_Short, ref sound.anim_Se_Gun_Fire_Short);
@@ -1825,7 +1826,7 @@ public class Sea : MyBehaviour
 				if (yacht_Smoke_Order < yacht_Smoke_Obj.Length - 1) {
 					yacht_Smoke_Order += 1;
 				} else {
-					yacht_Smoke_Order = 1;
+					yacht_Smoke_Order = 0;
 				}
 				Yacht_Smoke_Activate (yacht_Smoke_Order);
 			}
