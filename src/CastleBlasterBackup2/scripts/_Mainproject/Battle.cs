@@ -495,7 +495,7 @@ public partial class Battle : MyBehaviour {
                 } else if (enemy_Battle_D_Step[i] == 1) {
                     enemy_Battle_D_Timer[i] += Time.deltaTime;
                     if (enemy_Battle_D_Timer[i] < enemy_Battle_D_Time_Blow) {
-                        PosAdd(enemy_Obj[i], PosX(enemy_Obj[i]) + (TiMe(enemy_Battle_D_Blow_Speed_X[i])), PosY(enemy_Obj[i]) + (TiMe(enemy_Battle_D_Blow_Speed_Y[i])));
+                        PosAdd(enemy_Obj[i], TiMe(enemy_Battle_D_Blow_Speed_X[i]), TiMe(enemy_Battle_D_Blow_Speed_Y[i]));
                     } else {
                         enemy_Battle_D_Is_Active[i] = false;
                         enemy_Obj[i].SetActive(false);
