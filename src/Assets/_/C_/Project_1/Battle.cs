@@ -587,6 +587,7 @@ public partial class Battle : MyBehaviour {
 		if (player_Effect_Run_Side_Is_Active) {
 			player_Effect_Run_Timer += Time.deltaTime;
 			if (player_Effect_Run_Timer >= player_Effect_Run_Time) {
+				player_Effect_Run_Timer -= player_Effect_Run_Time;
 				float Pos_X = PosX(player_Obj) + (PSS(player_Effect_Run_Side_Pos_X) * player_Effect_Run_Side_Direction * ScaleX(player_Obj));
 				float Pos_Y = PosY(player_Obj) + (PSS(player_Effect_Run_Side_Pos_Y) * ScaleY(player_Obj));
 				main.Effect_Activate(main.effect_Number_Battle_Player_Run_Side, main.effect_State_Battle_Player_Run_Side, Pos_X, Pos_Y, player_Effect_Run_Side_Direction, ScaleX(player_Obj));
@@ -596,6 +597,7 @@ public partial class Battle : MyBehaviour {
 		if (player_Effect_Run_Front_Is_Active) {
 			player_Effect_Run_Timer += Time.deltaTime;
 			if (player_Effect_Run_Timer >= player_Effect_Run_Time) {
+				player_Effect_Run_Timer -= player_Effect_Run_Time;
 				float Pos_X = PosX(player_Obj);
 				float Pos_Y = PosY(player_Obj) + (PSS(player_Effect_Run_Front_Pos_Y) * ScaleY(player_Obj));
 				main.Effect_Activate(main.effect_Number_Battle_Player_Run_Front, main.effect_State_Battle_Player_Run_Front, Pos_X, Pos_Y, 0, ScaleX(player_Obj));
