@@ -54,7 +54,7 @@ public partial class Battle : MyBehaviour
 			if (timer < battle_A_Player_Appear_Time) {
 				PosSet(player_Obj, player_Anim_Pos_X.Evaluate(timer), player_Anim_Pos_Y.Evaluate(timer));
 				ScaleSet(player_Obj, player_Anim_Scale.Evaluate(timer));
-				Player_ResidueShadow_Timer(PosX(player_Obj), PosY(player_Obj), player_Obj, player_Obj, player_Sprite.spriteName, player_Sprite.width, player_Sprite.height, player_Sprite.depth - 1);
+				Player_ResidueShadow_Timer(PosX(player_Obj), PosY(player_Obj) + PosY(player_Obj_Sprite), player_Obj, player_Obj, player_Sprite.spriteName, player_Sprite.width, player_Sprite.height, player_Sprite.depth - 1);
 			} else {
 				StepTO(battle_A_Step_Jump_Punch, 0);
 				PosSet(player_Obj, player_Pos_X_Target, player_Pos_Y_Target);
@@ -2501,7 +2501,6 @@ public partial class Battle : MyBehaviour
 				if (timer >= battle_I_Fireworks_Time_ToFlower + battle_I_Fireworks_Time_Flower) {
 					StepNexT(battle_I_Fireworks_Time_ToFlower + battle_I_Fireworks_Time_Flower);
 					fireworks_Flower_Anim_Alpha = AnimationCurve.Linear(0, flower_Alpha, battle_I_Fireworks_Time_Disappear, 0);
-					fireworks_Bg_Star_Anim_Alpha = AnimationCurve.Linear(0, 1, battle_I_Fireworks_Time_Disappear, 0);
 					sound.Play(sound.se_Fireworks_Starry_End, ref sound.volume_Se_Fireworks_Starry_End, sound_Se_Fireworks_Starry_End_Volume);
 				}
 			}
@@ -2511,7 +2510,7 @@ public partial class Battle : MyBehaviour
 				flower_Alpha = fireworks_Flower_Anim_Alpha.Evaluate(timer);
 				for (int i = 0; i < fireworks_Obj.Length; i++) {
 					PosAddY(fireworks_Obj[i], -TiMe(PSS(battle_I_Fireworks_Fireworks_Down_Speed)));
-					fireworks_Sprite[i].alpha = fireworks_Bg_Star_Anim_Alpha.Evaluate(timer);
+					fireworks_Sprite[i].alpha = 1 - timer / battle_I_Fireworks_Time_Disappear;
 				}
 			} else {
 				StepNexT(battle_I_Fireworks_Time_Disappear);
