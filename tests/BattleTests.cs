@@ -23,7 +23,8 @@ public class BattleTests
 	{
 		// The taps pass Deck A's gate, then every gate and combo of A to I (about 105 s);
 		// they stop during I's fireworks, where nothing waits for a tap, and Deck B then waits for its own.
-		var output = PlayerRun.Run(PlayerRun.ClearedSave(), PlayerRun.ToScene(5, Taps(565).Concat(new[] {
+		string save = PlayerRun.Save("Setting_IsSoundOn=1", "Scene_IsUnlock_1=1", "Scene_IsUnlock_2=1", "Scene_IsUnlock_3=1", "Scene_IsUnlock_4=1", "Scene_IsUnlock_5=1");
+		var output = PlayerRun.Run(save, PlayerRun.ToScene(5, Taps(565).Concat(new[] {
 			"wait 6", "state", "tap", "wait 3", "state" }).ToArray()));
 
 		var loads = PlayerRun.Loads(output);
@@ -43,6 +44,8 @@ public class BattleTests
 		Assert.DoesNotContain(deck, l => l.StartsWith("sound se_Enemy_Foot_Step"));
 		Assert.StartsWith("state scene=600 level=Grayscale_Deck", deck.Single(l => l.StartsWith("state ")));
 		Assert.Equal("900", PlayerRun.State(output, "scene"));
+		// The cockpit, reached for the first time, unlocks scene 6.
+		Assert.Contains("Scene_IsUnlock_6=1", output[output.IndexOf("load Grayscale_Cockpit") + 1].Split(' '));
 	}
 
 	[Fact]
