@@ -28,9 +28,23 @@ public class CockpitTests
 	// The girl at the second choice, then ending C's taps: untie, hand, walk to the door, open it.
 	static readonly string[] EndingC = { "press Choose_B", "wait 4", "tap", "wait 4", "tap", "wait 3", "tap", "wait 4", "tap", "wait 16", "state" };
 
+	// Scenes 1 to 6 unlocked, the game not yet cleared: each ending saves its own unlock and the clear.
+	static string Save()
+	{
+		return PlayerRun.Save("Setting_IsSoundOn=1", "Scene_IsUnlock_1=1", "Scene_IsUnlock_2=1", "Scene_IsUnlock_3=1", "Scene_IsUnlock_4=1", "Scene_IsUnlock_5=1", "Scene_IsUnlock_6=1");
+	}
+
 	static List<string> Play(params string[][] parts)
 	{
-		return PlayerRun.Run(PlayerRun.ClearedSave(), PlayerRun.ToScene(6, parts.SelectMany(p => p).ToArray()));
+		return PlayerRun.Run(Save(), PlayerRun.ToScene(6, parts.SelectMany(p => p).ToArray()));
+	}
+
+	// The ending's first saves: its unlock, then the clear.
+	static void AssertSaved(List<string> output, string ending, string unlock)
+	{
+		var saves = output.Skip(output.IndexOf("load " + ending)).Where(l => l.StartsWith("save ")).Take(2).ToList();
+		Assert.Contains(unlock + "=1", saves[0].Split(' '));
+		Assert.Contains("Game_Is_Cleared=1", saves[1].Split(' '));
 	}
 
 	static List<string> Sounds(List<string> output)
@@ -66,6 +80,7 @@ public class CockpitTests
 		Assert.Equal(new[] { "Grayscale_Cockpit", "Grayscale_Bedroom" }, PlayerRun.Loads(output).TakeLast(2));
 		Assert.Equal("1100", PlayerRun.State(output, "scene"));
 		Assert.Equal("0,0,0,0,0", PlayerRun.State(output, "keys"));
+		AssertSaved(output, "Grayscale_Bedroom", "Scene_IsUnlock_7");
 	}
 
 	[Fact]
@@ -90,14 +105,16 @@ public class CockpitTests
 		Assert.Equal(new[] { "Grayscale_Cockpit", "Grayscale_Roadside_Morning" }, PlayerRun.Loads(output).TakeLast(2));
 		Assert.Equal("1000", PlayerRun.State(output, "scene"));
 		Assert.Equal("0,0,0,1,1", PlayerRun.State(output, "keys"));
+		AssertSaved(output, "Grayscale_Roadside_Morning", "Scene_IsUnlock_8");
 
 		// Keys 1-3 are earned in Highway, whose chart is not in yet: the same run in this process, with the
 		// keys set as Highway's secret taps leave them once Cockpit is loaded, goes to the rock.
 		var rock = new StringWriter();
-		Program.Play(PlayerRun.ClearedSave(), new Commands(WithHighwayKeys(ToFirstChoice.Concat(GunToSecondChoice).Concat(EndingC))), rock);
+		Program.Play(Save(), new Commands(WithHighwayKeys(ToFirstChoice.Concat(GunToSecondChoice).Concat(EndingC))), rock);
 		var played = rock.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToList();
 		Assert.Equal(new[] { "Grayscale_Cockpit", "Grayscale_Rock" }, PlayerRun.Loads(played).TakeLast(2));
 		Assert.Equal("1200", PlayerRun.State(played, "scene"));
+		AssertSaved(played, "Grayscale_Rock", "Scene_IsUnlock_9");
 		Assert.Equal("1,1,1,1,1", PlayerRun.State(played, "keys"));
 	}
 
