@@ -2437,6 +2437,7 @@ public partial class Highway : MyBehaviour {
 			}
 		}
 		else if ( step == highway_D_Container_Dodge_Step_Dodge_B + 1 ) {
+			TiMerRun () ;
 			if ( Container_Bullet_Dodge_Update () ) {
 				StepTO ( highway_D_Container_Dodge_Step_Dodge_C, 0 ) ;
 
@@ -2455,6 +2456,7 @@ public partial class Highway : MyBehaviour {
 			}
 		}
 		else if ( step == highway_D_Container_Dodge_Step_Dodge_C + 1 ) {
+			TiMerRun () ;
 			if ( Container_Bullet_Dodge_Update () ) {
 				StepNexT ( 0 ) ;
 
@@ -3100,6 +3102,7 @@ public partial class Highway : MyBehaviour {
 		Player_Jump_Prepare_Sprite ( SpriteName, Sprite_Step_Max ) ;
 	}
 
+	// 準備跳躍的圖片（與點擊時相同）。
 	void Player_Jump_Prepare_Sprite ( string SpriteName, int Sprite_Step_Max ) {
 		main.Action_Disadbled () ;
 		player_IsInputAdvance = false ;
@@ -3477,29 +3480,17 @@ public partial class Highway : MyBehaviour {
 	void Container_Bullet_Dodge_Activate ( float Pos_X_Offset, float Pos_Y_Offset ) {
 		container_Bullet_Dodge_Obj.SetActive ( true ) ;
 		PosSet ( container_Bullet_Dodge_Obj, PosX ( player_Obj ) + PSS ( Pos_X_Offset ), PosY ( player_Obj ) + PSS ( Pos_Y_Offset ) ) ;
-
-		for ( int a = 0 ; a < container_Bullet_Tail_Sprite.Length ; a ++ ) {
-			container_Bullet_Tail_Sprite [a].alpha = 1 ;
-		}
 	}
 
-	// 閃避用的子彈飛過並淡出，消失時回傳 true。
+	// 閃避用的子彈飛過，淡出的時間（1 / 淡出速度）後消失並回傳 true。
 	bool Container_Bullet_Dodge_Update () {
 		PosAddX ( container_Bullet_Dodge_Obj, TiMe ( PSS ( highway_D_Container_Dodge_Bullet_Move_Speed_Standard ) ) * -1 ) ;
 
-		bool is_End = false ;
-		for ( int a = 0 ; a < container_Bullet_Tail_Sprite.Length ; a ++ ) {
-			container_Bullet_Tail_Sprite [a].alpha -= TiMe ( highway_D_Container_Dodge_Bullet_Alpha_Speed ) ;
-			if ( container_Bullet_Tail_Sprite [a].alpha <= 0 ) {
-				container_Bullet_Tail_Sprite [a].alpha = 0 ;
-				is_End = true ;
-			}
-		}
-
-		if ( is_End ) {
+		if ( timer >= 1 / highway_D_Container_Dodge_Bullet_Alpha_Speed ) {
 			container_Bullet_Dodge_Obj.SetActive ( false ) ;
+			return true ;
 		}
-		return is_End ;
+		return false ;
 	}
 
 	// 最後一台貨櫃車上畫面放大。
