@@ -21,7 +21,7 @@ public class HighwayTests
 	[Fact]
 	public void Tapping_through_highway_A_to_E_goes_on_to_JumpToSea()
 	{
-		var output = PlayerRun.Run(PlayerRun.NewSave(), Script(Taps(215, "0.5"), new[] { "state" }));
+		var output = PlayerRun.Run(PlayerRun.NewSave(), Script(Taps(225, "0.5"), new[] { "state" }));
 
 		Assert.Equal(new[] { "Init", "Grayscale_Roadside_Night", "Grayscale_Highway", "Grayscale_JumpToSea" }, PlayerRun.Loads(output).Take(4));
 		Assert.Contains(output, l => l.StartsWith("save ") && l.Contains("Scene_IsUnlock_2=1"));
