@@ -107,12 +107,17 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 		public Vector3 localEulerAngles = Vector3.zero;
 
+		// A new parent keeps the object where it is in the world (position and scale; rotation is left out).
 		public Transform parent {
 			get { return parentTransform; }
 			set {
+				Vector3 p = position, s = lossyScale;
 				parentTransform?.children.Remove(this);
 				parentTransform = value;
 				value?.children.Add(this);
+				Vector3 ps = value == null ? Vector3.one : value.lossyScale, pp = value == null ? Vector3.zero : value.position;
+				localPosition = new Vector3((p.x - pp.x) / ps.x, (p.y - pp.y) / ps.y, (p.z - pp.z) / ps.z);
+				localScale = new Vector3(s.x / ps.x, s.y / ps.y, s.z / ps.z);
 			}
 		}
 
