@@ -107,23 +107,26 @@ public class CockpitTests
 		Assert.Equal("0,0,0,1,1", PlayerRun.State(output, "keys"));
 		AssertSaved(output, "Grayscale_Roadside_Morning", "Scene_IsUnlock_8");
 
-		// Keys 1-3 are earned in Highway, whose chart is not in yet: the same run in this process, with the
-		// keys set as Highway's secret taps leave them once Cockpit is loaded, goes to the rock.
+		// Keys 1-3 are earned in Highway: the whole story from a new save, tapping along (in this process, so that
+		// the taps go on until the cockpit is loaded), then the same choices go to the rock.
 		var rock = new StringWriter();
-		Program.Play(Save(), new Commands(WithHighwayKeys(ToFirstChoice.Concat(GunToSecondChoice).Concat(EndingC))), rock);
+		Program.Play(PlayerRun.NewSave(), new Commands(ThroughTheStory(ToFirstChoice.Concat(GunToSecondChoice).Concat(EndingC))), rock);
 		var played = rock.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToList();
-		Assert.Equal(new[] { "Grayscale_Cockpit", "Grayscale_Rock" }, PlayerRun.Loads(played).TakeLast(2));
+		Assert.Equal(new[] { "Init", "Grayscale_Roadside_Night", "Grayscale_Highway", "Grayscale_JumpToSea", "Grayscale_Sea", "Grayscale_Deck" }
+			.Concat(Enumerable.Repeat("Grayscale_Battle", 9)).Concat(new[] { "Grayscale_Deck", "Grayscale_Cockpit", "Grayscale_Rock" }), PlayerRun.Loads(played));
+		Assert.Contains("Scene_IsUnlock_3=1", played[played.IndexOf("load Grayscale_JumpToSea") + 1].Split(' '));
 		Assert.Equal("1200", PlayerRun.State(played, "scene"));
 		AssertSaved(played, "Grayscale_Rock", "Scene_IsUnlock_9");
 		Assert.Equal("1,1,1,1,1", PlayerRun.State(played, "keys"));
 	}
 
-	static IEnumerable<string> WithHighwayKeys(IEnumerable<string> then)
+	static IEnumerable<string> ThroughTheStory(IEnumerable<string> then)
 	{
-		foreach (string command in PlayerRun.ToScene(6)) yield return command;
-		Gp.secret_Key_1 = 1;
-		Gp.secret_Key_2 = 1;
-		Gp.secret_Key_3 = 1;
+		yield return "wait 3";
+		while (UnityEngine.Application.loadedLevelName != "Grayscale_Cockpit") {
+			yield return "tap";
+			yield return "wait 0.4";
+		}
 		foreach (string command in then) yield return command;
 	}
 
