@@ -89,7 +89,6 @@ namespace UnityEngine
 			foreach (Behaviour b in Live()) {
 				if (b.started && b.enabled && !b.gameObject.destroyed) Call(b, "Update");
 			}
-			Time.frameCount++;
 			LoadPendingLevel();
 		}
 

@@ -18,8 +18,6 @@ namespace UnityEngine
 			GameObject obj = target as GameObject ?? (target as Component)?.gameObject;
 			if (obj != null) obj.keepOnLoad = true;
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public class GameObject : Object
