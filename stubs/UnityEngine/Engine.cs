@@ -23,7 +23,7 @@ namespace UnityEngine
 
 		internal static void Tell(string text) { Report?.Invoke(text); }
 
-		public static IEnumerable<GameObject> Objects { get { return objects.Where(o => !o.destroyed); } }
+		public static IEnumerable<GameObject> Objects { get { return objects; } }
 
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
@@ -74,20 +74,20 @@ namespace UnityEngine
 
 		static IEnumerable<Behaviour> Live()
 		{
-			return scripts.Where(b => b.enabled && b.awoken && !b.gameObject.destroyed && b.gameObject.activeInHierarchy).ToList();
+			return scripts.Where(b => b.enabled && b.awoken && b.gameObject.activeInHierarchy).ToList();
 		}
 
 		// One frame: Start for the new, Update for all, then the scene change if one was asked for.
 		public static void Frame()
 		{
 			foreach (Behaviour b in Live()) {
-				if (!b.started && b.enabled && !b.gameObject.destroyed) {
+				if (!b.started && b.enabled) {
 					b.started = true;
 					Call(b, "Start");
 				}
 			}
 			foreach (Behaviour b in Live()) {
-				if (b.started && b.enabled && !b.gameObject.destroyed) Call(b, "Update");
+				if (b.started && b.enabled) Call(b, "Update");
 			}
 			LoadPendingLevel();
 		}

@@ -73,7 +73,7 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			return Engine.objects.FirstOrDefault(o => !o.destroyed && o.activeInHierarchy && o.name == name);
+			return Engine.objects.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
 		}
 	}
 
