@@ -110,8 +110,8 @@ public class CockpitTests
 		// Keys 1-3 are earned in Highway: the whole story from a new save, tapping along (in this process, so that
 		// the taps go on until the cockpit is loaded), then the same choices go to the rock.
 		var rock = new StringWriter();
-		Program.Play(PlayerRun.NewSave(), new Commands(ThroughTheStory(ToFirstChoice.Concat(GunToSecondChoice).Concat(EndingC))), rock);
-		var played = rock.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToList();
+		Program.Play(PlayerRun.NewSave(), new PlayerRun.Commands(ThroughTheStory(ToFirstChoice.Concat(GunToSecondChoice).Concat(EndingC))), rock);
+		var played = PlayerRun.Lines(rock.ToString());
 		Assert.Equal(new[] { "Init", "Grayscale_Roadside_Night", "Grayscale_Highway", "Grayscale_JumpToSea", "Grayscale_Sea", "Grayscale_Deck" }
 			.Concat(Enumerable.Repeat("Grayscale_Battle", 9)).Concat(new[] { "Grayscale_Deck", "Grayscale_Cockpit", "Grayscale_Rock" }), PlayerRun.Loads(played));
 		Assert.Contains("Scene_IsUnlock_3=1", played[played.IndexOf("load Grayscale_JumpToSea") + 1].Split(' '));
@@ -128,15 +128,5 @@ public class CockpitTests
 			yield return "wait 0.4";
 		}
 		foreach (string command in then) yield return command;
-	}
-
-	// Commands for Program.Play, read one at a time as the game plays.
-	class Commands : TextReader
-	{
-		readonly IEnumerator<string> lines;
-
-		public Commands(IEnumerable<string> lines) { this.lines = lines.GetEnumerator(); }
-
-		public override string ReadLine() { return lines.MoveNext() ? lines.Current : null; }
 	}
 }

@@ -126,24 +126,12 @@ public class MenuTests
 [Collection("Game statics")]
 public class MenuColourTests
 {
-	// Hands the player its commands; at a line "# NAME" (a comment to the player) runs the test's step of that name first.
-	class Commands : TextReader
+	// The player's commands; at a line "# NAME" (a comment to the player) the test's step of that name runs first.
+	static IEnumerable<string> WithSteps(Dictionary<string, Action> steps, params string[] lines)
 	{
-		readonly Queue<string> lines;
-		readonly Dictionary<string, Action> steps;
-
-		public Commands(Dictionary<string, Action> steps, params string[] lines)
-		{
-			this.steps = steps;
-			this.lines = new Queue<string>(lines);
-		}
-
-		public override string ReadLine()
-		{
-			if (lines.Count == 0) return null;
-			string line = lines.Dequeue();
+		foreach (string line in lines) {
 			if (line.StartsWith("# ")) steps[line.Substring(2)]();
-			return line;
+			yield return line;
 		}
 	}
 
@@ -156,17 +144,17 @@ public class MenuColourTests
 		var steps = new Dictionary<string, Action> {
 			["ad"] = () => Advertisement.Provide(ShowResult.Finished),
 			["cut"] = () => {
-				parts.Add(output.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToList());
+				parts.Add(PlayerRun.Lines(output.ToString()));
 				output.GetStringBuilder().Clear();
 			},
 			["seen"] = () => seen.Add((Engine.Objects.Single(o => o.name == "Main").GetComponent<Main>().roadside_Night.ui_Obj_Connect_Internet.activeSelf, Gp.color_Mode)),
 		};
-		Assert.Equal(0, Program.Play(PlayerRun.ClearedSave(), new Commands(steps,
+		Assert.Equal(0, Program.Play(PlayerRun.ClearedSave(), new PlayerRun.Commands(WithSteps(steps,
 			"wait 13", "# cut", "press Title_Button_Color", "wait 1", "press Color_Button_Red", "wait 2", "# seen", "# cut",
 			"# ad", "press Color_Button_Red", "wait 2", "# cut",
 			"wait 5", "press Title_Button_Color", "wait 1", "press Color_Button_Blue", "wait 2", "# cut",
 			"wait 60", "press Title_Button_Color", "wait 1", "press Color_Button_Grayscale", "wait 2", "# cut",
-			"wait 5", "press Title_Button_Color", "wait 1", "press Color_Button_Purple", "wait 2", "# seen", "# cut"), output));
+			"wait 5", "press Title_Button_Color", "wait 1", "press Color_Button_Purple", "wait 2", "# seen", "# cut")), output));
 
 		// No ad to be had: the "Connect Internet" notice, the colour unchanged, no load
 		Assert.Equal((true, 0), seen[0]);

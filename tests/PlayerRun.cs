@@ -49,7 +49,23 @@ static class PlayerRun
 		string output = player.StandardOutput.ReadToEnd();
 		player.WaitForExit();
 		Assert.True(player.ExitCode == 0, output + error.Result);
+		return Lines(output);
+	}
+
+	// The lines the player printed.
+	public static List<string> Lines(string output)
+	{
 		return output.Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToList();
+	}
+
+	// Commands for Program.Play in the test's own process, read one at a time as the game plays.
+	public class Commands : TextReader
+	{
+		readonly IEnumerator<string> lines;
+
+		public Commands(IEnumerable<string> lines) { this.lines = lines.GetEnumerator(); }
+
+		public override string ReadLine() { return lines.MoveNext() ? lines.Current : null; }
 	}
 
 	// The scenes loaded, in order.
