@@ -39,7 +39,9 @@ public static class Program
 			case "press":
 				Vector2? spot = Scenes.Spot(words[1]);
 				if (spot == null) output.WriteLine("no button " + words[1]);
-				else Touch(spot.Value, 0);
+				else if (spot.Value.x < 0 || spot.Value.x > Screen.width || spot.Value.y < 0 || spot.Value.y > Screen.height) {
+					output.WriteLine($"off screen {words[1]} at ({spot.Value.x:0}, {spot.Value.y:0})");	// no finger reaches it
+				} else Touch(spot.Value, 0);
 				break;
 			case "state": output.WriteLine(State()); break;
 			default: output.WriteLine("unknown command " + words[0]); return 2;
