@@ -30,9 +30,9 @@ public partial class Cockpit : MyBehaviour{
 	public AnimationCurve cockpit_C_Player_Punch_Anim_Boss_Pos_Y;
 	public AnimationCurve cockpit_C_Player_Punch_Anim_Gun_Pos_Y;
 	
-	float cockpit_D_Choose_A_Button_A_Pos_X_BaseOn_Gun=220f;
-	float cockpit_D_Choose_A_Button_A_Pos_Y_BaseOn_Gun=115f;
-	float cockpit_D_Pick_Gun_Camera_Pos_X_Target=85f;
+	float cockpit_D_Choose_A_Button_A_Pos_X_BaseOn_Gun=22f;
+	float cockpit_D_Choose_A_Button_A_Pos_Y_BaseOn_Gun=11.5f;
+	float cockpit_D_Pick_Gun_Camera_Pos_X_Target=8.5f;
 	
 	float ending_A_Untie_Girl_Camera_Pos_X_Target=40f;
 	float ending_A_Untie_Girl_Camera_Pos_Y_Target=-155f;
