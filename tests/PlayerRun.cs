@@ -49,6 +49,7 @@ static class PlayerRun
 		string output = player.StandardOutput.ReadToEnd();
 		player.WaitForExit();
 		Assert.True(player.ExitCode == 0, output + error.Result);
+		Assert.DoesNotContain("off screen", output);	// every press lands on the phone's screen
 		return Lines(output);
 	}
 
