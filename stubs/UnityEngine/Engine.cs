@@ -52,8 +52,12 @@ namespace UnityEngine
 		// The scripts that have a Start or an Update.
 		internal static readonly List<Behaviour> scripts = new List<Behaviour>();
 
+		// The audio sources, whose play time the frame moves on.
+		internal static readonly List<AudioSource> sounds = new List<AudioSource>();
+
 		internal static void Added(Component c)
 		{
+			if (c is AudioSource a) sounds.Add(a);
 			if (c is Behaviour b && (Method(c.GetType(), "Start") != null || Method(c.GetType(), "Update") != null)) scripts.Add(b);
 		}
 
@@ -77,7 +81,7 @@ namespace UnityEngine
 			return scripts.Where(b => b.enabled && b.awoken && b.gameObject.activeInHierarchy).ToList();
 		}
 
-		// One frame: Start for the new, Update for all, then the scene change if one was asked for.
+		// One frame: Start for the new, Update for all, the sounds' time, then the scene change if one was asked for.
 		public static void Frame()
 		{
 			foreach (Behaviour b in Live()) {
@@ -89,6 +93,7 @@ namespace UnityEngine
 			foreach (Behaviour b in Live()) {
 				if (b.started && b.enabled) Call(b, "Update");
 			}
+			foreach (AudioSource a in sounds) a.Advance(Time.deltaTime);
 			LoadPendingLevel();
 		}
 
@@ -102,6 +107,7 @@ namespace UnityEngine
 				}
 				objects.RemoveAll(o => o.destroyed);
 				scripts.RemoveAll(b => b.gameObject.destroyed);
+				sounds.RemoveAll(a => a.gameObject.destroyed);
 				Application.loadedLevelName = level;
 				Tell("load " + level);
 				loading = true;
@@ -127,6 +133,7 @@ namespace UnityEngine
 		{
 			objects.Clear();
 			scripts.Clear();
+			sounds.Clear();
 			levelToLoad = null;
 			Report = null;
 			Input.touches = new Touch[0];
