@@ -95,4 +95,14 @@ public class EndingTests
 		Assert.Equal("1", PlayerRun.State(output, "unlock").Split(',')[8]);
 		Assert.Equal("1", PlayerRun.State(output, "cleared"));
 	}
+
+	[Fact]
+	public void Rock_jukebox_left_alone_ends_track_1_and_starts_track_2_after_the_gap()
+	{
+		// Track 1 starts 18-19 s in and its clip lasts 180 s: at 199.5 s it has ended and the gap runs; 2.5 s later track 2 plays.
+		var parts = Parts(PlayerRun.Run(PlayerRun.ClearedSave(), PlayerRun.ToScene(9, "wait 19", "state", "wait 180.5", "state", "wait 2.5", "state")));
+		Assert.Equal("bgm_Highway", Sounds(parts[0])[^1]);
+		Assert.DoesNotContain("bgm_Sea", Sounds(parts[1]));
+		Assert.Equal(new[] { "bgm_Sea" }, Sounds(parts[2]).Where(s => s.StartsWith("bgm_")));
+	}
 }
