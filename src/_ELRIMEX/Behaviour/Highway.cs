@@ -179,7 +179,7 @@ public partial class Highway : MyBehaviour
 		bus_Enemy_B_Blow_Speed_Y = Random.Range(bus_Enemy_B_Blow_Speed_Y_Min, bus_Enemy_B_Blow_Speed_Y_Max);
 		bus_Enemy_B_Blow_Angle = Random.Range(bus_Enemy_B_Blow_Angle_Min, bus_Enemy_B_Blow_Angle_Max);
 		AngleSet(truck_Enemy_Obj, bus_Enemy_B_Blow_Angle);
-		SpriteRefresh(ref bus_Enemy_B_Sprite, bus_Enemy_SpriteName_Blow, 2);
+		SpriteRefresh(ref truck_Enemy_Sprite, bus_Enemy_SpriteName_Blow, 2);
 	}
 	//卡車：敵人，更新
 	void Truck_Enemy_Update()

@@ -407,9 +407,9 @@ public partial class Highway : MyBehaviour
 		if (container_Explode_Large_IsActive)
 		{
 			container_Explode_Large_Timer += Time.deltaTime;
-			if (container_Explode_Large_Timer >= container_Explode_Small_Time)
+			if (container_Explode_Large_Timer >= container_Explode_Large_Time)
 			{
-				container_Explode_Large_Timer -= container_Explode_Small_Time;
+				container_Explode_Large_Timer -= container_Explode_Large_Time;
 				if (container_Explode_Large_Step < 5)
 				{
 					container_Explode_Large_Step++;

@@ -251,7 +251,7 @@ public partial class Cockpit : MyBehaviour {
 			gun_Timer += Time.deltaTime;
 			if( gun_Timer < ending_A_Run_To_Boss_Time_Gun )
 			{
-				PosSet( gun_Obj , gun_Anim_Pos_X.Evaluate( timer ) , gun_Anim_Pos_Y.Evaluate( timer ) );
+				PosSet( gun_Obj , gun_Anim_Pos_X.Evaluate( gun_Timer ) , gun_Anim_Pos_Y.Evaluate( gun_Timer ) );
 			}
 			else
 			{

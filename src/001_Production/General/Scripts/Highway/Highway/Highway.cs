@@ -1353,8 +1353,6 @@ public partial class Highway : MyBehaviour
             {
                 Gp.secret_Key_3 = 1;
 
-                this.StepTO(this.highway_D_Container_Active_Step_Run, 0);
-
                 main.Action_Disadbled();
 
                 #region 1
@@ -1388,6 +1386,8 @@ public partial class Highway : MyBehaviour
                     #endregion
                 }
                 #endregion
+
+                this.StepTO(this.highway_D_Container_Active_Step_Run, 0);
 
                 #region player
                 player_SpriteName = player_SpriteName_Battle_Run;
