@@ -1296,19 +1296,6 @@ public partial class Highway : MyBehaviour {
 				// 降落在巴士上，交給公路 B。
 				Player_Landing ( bus_Obj_Body ) ;
 
-				car_A_Obj.SetActive ( false ) ;
-				van_Obj.SetActive ( false ) ;
-				car_B_Obj.SetActive ( false ) ;
-				truck_Obj.SetActive ( false ) ;
-				jeep_Obj.SetActive ( false ) ;
-				car_Long_Obj.SetActive ( false ) ;
-				car_A_Sprite_IsActive = false ;
-				van_Sprite_IsActive = false ;
-				car_B_Sprite_IsActive = false ;
-				truck_Sprite_IsActive = false ;
-				jeep_Sprite_IsActive = false ;
-				car_Long_Sprite_IsActive = false ;
-
 				Highway_Init_Highway_B () ;
 			}
 		}
@@ -1580,10 +1567,6 @@ public partial class Highway : MyBehaviour {
 
 				Sound_Foot_Step_Disadbled () ;
 				Player_Sprite_Set ( player_SpriteName_Battle_Standby_B, player_Sprite_Step_Max_Battle_Standby_B, player_Sprite_Time_Standard ) ;
-
-				SpriteRefresh ( ref bus_Enemy_A_Sprite, bus_Enemy_SpriteName_Attack, 1 ) ;
-				main.Effect_Activate ( main.effect_Number_Jump, main.effect_State_Jump, PosX ( player_Obj ) + PosX ( bus_Obj ) + PosX ( bus_Obj_Body ), PosY ( player_Obj ) + PosY ( bus_Obj ) + PosY ( bus_Obj_Body ) ) ;
-				sound.Play ( sound.se_Punch, ref sound.volume_Se_Punch, sound_Se_Punch_Volume ) ;
 
 				if ( player_IsInputAdvance ) {
 					StepTO ( highway_B_Bus_Step_Player_Run_Enemy_A + 1, 0 ) ;
@@ -3001,6 +2984,9 @@ public partial class Highway : MyBehaviour {
 		}
 		else if ( step == highway_E_CarDoor_Step_Explode + 2 ) {
 			TiMerRun () ;
+
+			// 敵人C 被炸飛落下。
+			PosSet ( container_Enemy_C_Obj, container_Enemy_C_Anim_Pos_X.Evaluate ( timer ), container_Enemy_C_Anim_Pos_Y.Evaluate ( timer ) ) ;
 
 			container_Explode_Small_Pool_Time -= TiMe ( container_Explode_Small_Pool_Time_Accelerate ) ;
 			if ( container_Explode_Small_Pool_Time < container_Explode_Small_Pool_Time_Min ) {
