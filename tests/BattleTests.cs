@@ -66,6 +66,7 @@ public class BattleTests
 
 		var mashed = Between(output, output.FindIndex(l => l.StartsWith("state ")), "state ");
 		Assert.Equal(8, mashed.Count(l => l.StartsWith("sound se_Hit_Small_")));
+		Assert.Equal(1, mashed.Count(l => l == "sound se_Hit_Blow"));	// the upper cut blows the enemy off with one blow sound
 		Assert.Equal(new[] { "Grayscale_Deck", "Grayscale_Battle", "Grayscale_Battle" }, PlayerRun.Loads(output).TakeLast(3));
 		Assert.Equal("700", PlayerRun.State(output, "scene"));
 	}

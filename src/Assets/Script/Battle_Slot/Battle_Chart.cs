@@ -270,8 +270,6 @@ public partial class Battle : MyBehaviour
 				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_A,
 					PosX(player_Obj) + PSS(battle_A_Punch_C_Upper_Effect_Pos_X_Offset) * ScaleX(player_Obj),
 					PosY(player_Obj) + PSS(battle_A_Punch_C_Upper_Effect_Pos_Y_Offset) * ScaleY(player_Obj));
-
-				sound.Play(sound.se_Hit_Blow, ref sound.volume_Se_Hit_Blow, sound_Se_Hit_Blow_Volume);
 			}
 		} else if (step == battle_A_Step_Punch_C + 3) {
 			TiMerRun();
@@ -536,8 +534,6 @@ public partial class Battle : MyBehaviour
 				main.Effect_Activate(main.effect_Number_Battle_Hit_A, main.effect_State_Battle_Hit_A,
 					PosX(player_Obj) + PSS(battle_B_Backflip_Upper_Effect_Pos_X_Offset) * ScaleX(player_Obj),
 					PosY(player_Obj) + PSS(battle_B_Backflip_Upper_Effect_Pos_Y_Offset) * ScaleY(player_Obj));
-
-				sound.Play(sound.se_Hit_Blow, ref sound.volume_Se_Hit_Blow, sound_Se_Hit_Blow_Volume);
 			}
 		} else if (step == battle_B_Step_Backflip + 3) {
 			TiMerRun();
@@ -1881,7 +1877,7 @@ public partial class Battle : MyBehaviour
 		// ---------- 吹き飛ばされて甲板へ（タップで待ちを飛ばす） ---------- //
 		else if (step == battle_G_Step_Blow) {
 			TiMerRun();
-			if (timer >= battle_G_Blow_Time_WaitTo_Blow && !player_Is_Battle_G_Appear) {
+			if (timer >= battle_G_Blow_Time_WaitTo_Blow) {
 				StepNexT(battle_G_Blow_Time_WaitTo_Blow);
 
 				player_Pos_Y_Standard = PosY(player_Obj);
@@ -2045,7 +2041,7 @@ public partial class Battle : MyBehaviour
 		// ---------- 見失って探す ---------- //
 		else if (step == battle_H_Step_Search) {
 			TiMerRun();
-			if (timer >= battle_H_Search_Time_WaitTo_Search && !boss_Is_Battle_H_Appear) {
+			if (timer >= battle_H_Search_Time_WaitTo_Search) {
 				StepTO(battle_H_Step_Search_A, 0);
 
 				Chart_Battle_Boss_Stop(boss_SpriteName_Battle_F_Boss_Stand_C);
@@ -2776,10 +2772,13 @@ public partial class Battle : MyBehaviour
 		}
 	}
 
-	// 技の間に先行入力があれば、次の門もそのまま開ける（戦闘F・I）
+	// 技の間に先行入力があれば、次の門もそのまま開ける（戦闘F・I）。タッチの輪は描き直さない
 	private void Chart_Battle_Input_Advance () {
 		if (player_IsInputAdvance) {
+			bool is_UI = Gp.is_UI;
+			Gp.is_UI = false;
 			Input_Began();
+			Gp.is_UI = is_UI;
 		}
 	}
 
