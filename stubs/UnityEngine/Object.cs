@@ -12,8 +12,7 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject obj = target as GameObject ?? (target as Component)?.gameObject;
-			if (obj != null) obj.keepOnLoad = true;
+			if (target is GameObject obj) obj.keepOnLoad = true;
 		}
 	}
 

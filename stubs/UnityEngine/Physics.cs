@@ -20,15 +20,15 @@ namespace UnityEngine
 			Vector3 v = ScreenToViewportPoint(position);
 			float aspect = (float)Screen.width / Screen.height;
 			Vector3 origin = transform.position + new Vector3((v.x - 0.5f) * 2 * orthographicSize * aspect, (v.y - 0.5f) * 2 * orthographicSize, 0);
-			return new Ray(origin, new Vector3(0, 0, 1));
+			return new Ray(origin);
 		}
 	}
 
 	public struct Ray
 	{
-		public Vector3 origin, direction;
+		public Vector3 origin;
 
-		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
+		public Ray(Vector3 origin) { this.origin = origin; }
 	}
 
 	public struct RaycastHit
@@ -43,16 +43,14 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center = Vector3.zero;
 		public Vector3 size = Vector3.one;
 
 		internal bool Holds(Ray ray, float distance)
 		{
 			Vector3 c = transform.position, s = transform.lossyScale;
 			float halfX = System.Math.Abs(size.x * s.x) / 2, halfY = System.Math.Abs(size.y * s.y) / 2;
-			float x = c.x + center.x * s.x, y = c.y + center.y * s.y, z = c.z + center.z * s.z;
-			return System.Math.Abs(ray.origin.x - x) <= halfX && System.Math.Abs(ray.origin.y - y) <= halfY
-				&& z - ray.origin.z <= distance;
+			return System.Math.Abs(ray.origin.x - c.x) <= halfX && System.Math.Abs(ray.origin.y - c.y) <= halfY
+				&& c.z - ray.origin.z <= distance;
 		}
 	}
 
