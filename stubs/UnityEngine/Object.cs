@@ -101,18 +101,31 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 		public Vector3 localEulerAngles = Vector3.zero;
 
-		// A new parent keeps the object where it is in the world (position and scale; rotation is left out).
+		// A new parent keeps the object where it is in the world (position, scale and turn).
 		public Transform parent {
 			get { return parentTransform; }
 			set {
 				Vector3 p = position, s = lossyScale;
+				float a = angle;
 				parentTransform?.children.Remove(this);
 				parentTransform = value;
 				value?.children.Add(this);
 				Vector3 ps = value == null ? Vector3.one : value.lossyScale, pp = value == null ? Vector3.zero : value.position;
-				localPosition = new Vector3((p.x - pp.x) / ps.x, (p.y - pp.y) / ps.y, (p.z - pp.z) / ps.z);
+				float pa = value == null ? 0 : value.angle;
+				Vector3 d = Turn(p - pp, -pa);
+				localPosition = new Vector3(d.x / ps.x, d.y / ps.y, d.z / ps.z);
 				localScale = new Vector3(s.x / ps.x, s.y / ps.y, s.z / ps.z);
+				localEulerAngles = new Vector3(localEulerAngles.x, localEulerAngles.y, a - pa);
 			}
+		}
+
+		// The turn about z through the parents, in degrees (the game turns objects about z only).
+		internal float angle { get { return (parent == null ? 0 : parent.angle) + localEulerAngles.z; } }
+
+		internal static Vector3 Turn(Vector3 v, float degrees)
+		{
+			float r = degrees * Mathf.Deg2Rad, cos = Mathf.Cos(r), sin = Mathf.Sin(r);
+			return new Vector3(v.x * cos - v.y * sin, v.x * sin + v.y * cos, v.z);
 		}
 
 		public Vector3 lossyScale {
@@ -122,12 +135,12 @@ namespace UnityEngine
 			}
 		}
 
-		// World position through the parents (their scale and position; rotation is left out).
+		// World position through the parents (their scale, turn and position).
 		public Vector3 position {
 			get {
 				if (parent == null) return localPosition;
 				Vector3 s = parent.lossyScale;
-				return parent.position + new Vector3(s.x * localPosition.x, s.y * localPosition.y, s.z * localPosition.z);
+				return parent.position + Turn(new Vector3(s.x * localPosition.x, s.y * localPosition.y, s.z * localPosition.z), parent.angle);
 			}
 		}
 	}

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): cameras, box colliders and the ray test against them.
 // Orthographic cameras looking down +z; a ray hits an active, enabled BoxCollider whose box,
-// placed by its transform's world position and scale, holds the ray's x and y.
+// placed by its transform's world position, scale and turn about z, holds the ray's x and y.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -19,8 +19,15 @@ namespace UnityEngine
 		{
 			Vector3 v = ScreenToViewportPoint(position);
 			float aspect = (float)Screen.width / Screen.height;
-			Vector3 origin = transform.position + new Vector3((v.x - 0.5f) * 2 * orthographicSize * aspect, (v.y - 0.5f) * 2 * orthographicSize, 0);
+			Vector3 origin = transform.position + Transform.Turn(new Vector3((v.x - 0.5f) * 2 * orthographicSize * aspect, (v.y - 0.5f) * 2 * orthographicSize, 0), transform.angle);
 			return new Ray(origin);
+		}
+
+		public Vector3 WorldToScreenPoint(Vector3 position)
+		{
+			Vector3 p = Transform.Turn(position - transform.position, -transform.angle);
+			float aspect = (float)Screen.width / Screen.height;
+			return new Vector3((p.x / (2 * orthographicSize * aspect) + 0.5f) * Screen.width, (p.y / (2 * orthographicSize) + 0.5f) * Screen.height, p.z);
 		}
 	}
 
@@ -47,10 +54,9 @@ namespace UnityEngine
 
 		internal bool Holds(Ray ray, float distance)
 		{
-			Vector3 c = transform.position, s = transform.lossyScale;
+			Vector3 c = transform.position, s = transform.lossyScale, d = Transform.Turn(ray.origin - c, -transform.angle);
 			float halfX = System.Math.Abs(size.x * s.x) / 2, halfY = System.Math.Abs(size.y * s.y) / 2;
-			return System.Math.Abs(ray.origin.x - c.x) <= halfX && System.Math.Abs(ray.origin.y - c.y) <= halfY
-				&& c.z - ray.origin.z <= distance;
+			return System.Math.Abs(d.x) <= halfX && System.Math.Abs(d.y) <= halfY && -d.z <= distance;
 		}
 	}
 
