@@ -35,7 +35,7 @@ public partial class Highway : MyBehaviour
 			container_Enemy_A_Timer += Time.deltaTime * main.bg_Time_Scale;
 			if (container_Enemy_A_Timer >= container_Enemy_Time_Fire)
 			{
-				container_Enemy_A_Timer -= Time.deltaTime * main.bg_Time_Scale;
+				container_Enemy_A_Timer -= container_Enemy_Time_Fire;
 				if (container_Enemy_A_Step < 3)
 				{
 					container_Enemy_A_Step++;
@@ -58,7 +58,7 @@ public partial class Highway : MyBehaviour
 			container_Enemy_B_Timer += Time.deltaTime * main.bg_Time_Scale;
 			if (container_Enemy_B_Timer >= container_Enemy_Time_Fire)
 			{
-				container_Enemy_B_Timer -= Time.deltaTime * main.bg_Time_Scale;
+				container_Enemy_B_Timer -= container_Enemy_Time_Fire;
 				if (container_Enemy_B_Step < 3)
 				{
 					container_Enemy_B_Step++;
@@ -81,7 +81,7 @@ public partial class Highway : MyBehaviour
 			container_Enemy_C_Timer += Time.deltaTime * main.bg_Time_Scale;
 			if (container_Enemy_C_Timer >= container_Enemy_Time_Fire)
 			{
-				container_Enemy_C_Timer -= Time.deltaTime * main.bg_Time_Scale;
+				container_Enemy_C_Timer -= container_Enemy_Time_Fire;
 				if (container_Enemy_C_Step < 3)
 				{
 					container_Enemy_C_Step++;
