@@ -1,9 +1,13 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 // Battle A to I, played through the example player: entered from Deck A (scene select's button 5), handed on
 // part by part (each part reloads "<C>_Battle" with Gp.scene_Battle_B..I), and out to Deck B.
+// One test plays in the test's own process, so the class keeps to the game-statics collection.
+[Collection("Game statics")]
 public class BattleTests
 {
 	// Taps one after another, a tap every 11 frames, as a player mashing the screen.
@@ -69,5 +73,28 @@ public class BattleTests
 		Assert.Equal(1, mashed.Count(l => l == "sound se_Hit_Blow"));	// the upper cut blows the enemy off with one blow sound
 		Assert.Equal(new[] { "Grayscale_Deck", "Grayscale_Battle", "Grayscale_Battle" }, PlayerRun.Loads(output).TakeLast(3));
 		Assert.Equal("700", PlayerRun.State(output, "scene"));
+	}
+
+	[Fact]
+	public void Battle_I_fades_the_screen_to_black_before_Deck_B_loads()
+	{
+		// The same taps as through A to I, in this process, then the fade's alpha read every 0.1 s until the deck loads.
+		var alphas = new List<float>();
+		var output = new StringWriter();
+		string save = PlayerRun.Save("Setting_IsSoundOn=1", "Scene_IsUnlock_1=1", "Scene_IsUnlock_2=1", "Scene_IsUnlock_3=1", "Scene_IsUnlock_4=1", "Scene_IsUnlock_5=1");
+		Program.Play(save, new PlayerRun.Commands(WatchTheFade(PlayerRun.ToScene(5, Taps(565).ToArray()), alphas)), output);
+
+		Assert.Equal("Grayscale_Deck", PlayerRun.Loads(PlayerRun.Lines(output.ToString()))[^1]);
+		// The screen darkens over the fade's second: the deck does not load on the frame the fade starts.
+		Assert.Contains(alphas, a => a > 0 && a < 1);
+	}
+
+	static IEnumerable<string> WatchTheFade(IEnumerable<string> commands, List<float> alphas)
+	{
+		foreach (string command in commands) yield return command;
+		for (int i = 0; i < 100 && Application.loadedLevelName == "Grayscale_Battle"; i++) {
+			alphas.Add(Engine.Objects.Single(o => o.name == "Main").GetComponent<Main>().fade_Sprite.alpha);
+			yield return "wait 0.1";
+		}
 	}
 }

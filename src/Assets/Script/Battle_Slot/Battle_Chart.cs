@@ -2528,7 +2528,7 @@ public partial class Battle : MyBehaviour
 			if (timer >= battle_I_End_Time) {
 				StepNexT(battle_I_End_Time);
 				main.fade_Obj.SetActive(true);
-				main.fade_Sprite.color = Color.black;
+				main.fade_Sprite.color = new Color(0, 0, 0, 0);
 				main.is_CanTouchUI = false;
 
 				sound.Fade_Activate(ref sound.isFade_Bgm_Boss_Loop_A, 1 / battle_I_End_Fade_Alpha_Speed, sound.bgm_Boss_Loop_A.volume, 0, ref sound.timer_Bgm_Boss_Loop_A, ref sound.time_Bgm_Boss_Loop_A, ref sound.anim_Bgm_Boss_Loop_A);
