@@ -153,7 +153,7 @@ public partial class Cockpit : MyBehaviour
 			boss_Obj.transform.localPosition = new Vector3( boss_Obj.PosX() + Gp.pixelStretchScale , boss_Obj.PosY() , boss_Obj.PosZ() );
 			boss_Sprite_Is_Alarm = false;
 			SpriteRefresh( ref boss_Sprite , boss_SpriteName_Alarm , 5 );
-			main.Camera_Animation_PosX( cockpit_C_Player_ComeIn_Time , cockpit_C_Player_ComeIn_Camera_CameraSize_Target.PSS() );
+			main.Camera_Animation_PosX( cockpit_C_Player_ComeIn_Time , cockpit_C_Player_ComeIn_Camera_Pos_X_Target.PSS() );
 			main.Camera_Animation_CameraSize( cockpit_C_Player_ComeIn_Time , cockpit_C_Player_ComeIn_Camera_CameraSize_Target );
 			Sound_Foot_Step_Activate( sound_Foot_Step_Time_Interval_Battle_Run , sound_Se_Foot_Step_Volume_Run_B );
 		}
